@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 using BrariVan.Framework.ErrorHandling;
+using BrariVan.Framework.Component;
 
 namespace BrariVan.Business.Administration
 {
@@ -9,7 +10,7 @@ namespace BrariVan.Business.Administration
     /// </summary>
     [Serializable()]
     [System.Diagnostics.DebuggerNonUserCode()]
-    public class AdministrationException : BaseException
+    public class AdministrationException : ComponentException
     {        
         /// <summary>
         /// Constructs the exception.

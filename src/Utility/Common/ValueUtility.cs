@@ -1,0 +1,18 @@
+using System;
+
+namespace BrariVan.Utility.Common
+{
+    /// <summary>
+    /// Checks on plain values.
+    /// </summary>
+    public static class ValueUtility
+    {
+        /// <summary>
+        /// True when the value is null or empty.
+        /// </summary>
+        public static bool IsEmptyOrNullString(string value)
+        {
+            return String.IsNullOrEmpty(value);
+        }
+    }
+}
