@@ -3,7 +3,6 @@ namespace BrariVan.Business.Administration
   using System;
   using System.Collections;
   using System.Data;
-  using BrariVan.Business.Administration.Common;
   using BrariVan.Core.BOM;
   using BrariVan.Core.BOM.Administration;
   using BrariVan.Core.Credential;
@@ -18,7 +17,6 @@ namespace BrariVan.Business.Administration
   using BrariVan.Core.SystemNotification;
   using BrariVan.Core.Localization;
   using BrariVan.Core.BOM.ChangeManagement;
-  using BrariVan.Utility.CodeGeneration;
   using BrariVan.Core.DirectoryImporter;
   using BrariVan.Utility.Common;
   using BrariVan.Core.BOM.Common;

@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+using BrariVan.Core.BOM;
+
+namespace BrariVan.Core.BOM.Administration
+{
+    /// <summary>
+    /// A Network row.
+    /// </summary>
+    [Serializable]
+    public class Network : NamedBusinessObject
+    {
+    }
+
+    /// <summary>
+    /// The light view of a <see cref="Network"/>.
+    /// </summary>
+    [Serializable]
+    public class NetworkInfo : NamedBusinessObjectInfo
+    {
+    }
+
+    [Serializable]
+    public class NetworkCollection : List<Network>
+    {
+    }
+
+    [Serializable]
+    public class NetworkInfoCollection : List<NetworkInfo>
+    {
+    }
+}
