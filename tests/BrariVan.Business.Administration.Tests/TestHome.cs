@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using BrariVan.Core.Credential;
 using Microsoft.Data.Sqlite;
 using Xunit;
 
@@ -20,6 +21,16 @@ namespace BrariVan.Business.Administration.Tests
         }
 
         public string Folder { get; private set; }
+
+        /// <summary>
+        /// Gets the component the way a caller does.
+        /// </summary>
+        public Administration Open(string loginName = "admin")
+        {
+            Administration administration = new AdministrationRemote();
+            administration.OnInit(new SecurityCredentials(loginName));
+            return administration;
+        }
 
         public void Dispose()
         {
