@@ -101,4 +101,22 @@ namespace BrariVan.Core.BOM
             set { _name = value; }
         }
     }
+
+    /// <summary>
+    /// Fills the product's typed collections.
+    /// </summary>
+    public static class BusinessObjectCollections
+    {
+        /// <summary>
+        /// Adds the items to the collection and returns it.
+        /// </summary>
+        public static TCollection Into<TCollection, TItem>(this IEnumerable<TItem> items, TCollection collection) where TCollection : ICollection<TItem>
+        {
+            foreach (TItem item in items)
+            {
+                collection.Add(item);
+            }
+            return collection;
+        }
+    }
 }
