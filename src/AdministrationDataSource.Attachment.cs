@@ -5,6 +5,7 @@ using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.Common;
 using BrariVan.Core.BOM.SystemLog;
 using BrariVan.Core.Credential;
+using BrariVan.Core.DAO;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.DirectoryImporter;
 using BrariVan.Core.Search;
@@ -16,9 +17,12 @@ namespace BrariVan.Business.Administration
     {
         #region File: Attachment.cs
 
+        /// <summary>
+        /// Lists the <see cref="Attachment"/> records of the owner, in key order.
+        /// </summary>
         public IList FindAttachments(SecurityCredentials credentials, DBSession session, int ownerTypeId, int ownerId)
         {
-            throw NotYet("file attachments");
+            return DataAccessObject<Attachment>.Instance().Find(session, "OwnerTypeId = @p0 AND OwnerId = @p1", ownerTypeId, ownerId);
         }
 
         #endregion

@@ -18,7 +18,7 @@ namespace BrariVan.Business.Administration
 
         public string GetPreviewReport(SecurityCredentials credentials, DBSession dbSession, string configurationFileName, string moduleSectionName, string templateSectionName, string styleSheetFileName, int recordId)
         {
-            throw NotYet("the preview report");
+            return RenderPreviewReport(dbSession, configurationFileName, moduleSectionName, templateSectionName, styleSheetFileName, recordId);
         }
 
         public int GetNewAnnouncementCount(SecurityCredentials credentials, DBSession dbSession, DateTime lastCheckDate)

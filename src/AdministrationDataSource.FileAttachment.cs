@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Globalization;
+using System.IO;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.Common;
 using BrariVan.Core.BOM.SystemLog;
@@ -16,26 +18,61 @@ namespace BrariVan.Business.Administration
     {
         #region File: FileAttachment.cs
 
+        /// <summary>
+        /// Reads the attachment; null when there is none of that name.
+        /// </summary>
         public byte[] GetFileAttachment(SecurityCredentials credentials, string repositoryName, int Id, string attachmentName)
         {
-            throw NotYet("file attachments");
+            string path = Path.Combine(AttachmentFolder(repositoryName, Id), AttachmentName(attachmentName));
+            return File.Exists(path) ? File.ReadAllBytes(path) : null;
         }
 
         public void DeleteFileAttachment(SecurityCredentials credentials, string repositoryName, int Id, string attachmentName)
         {
-            throw NotYet("file attachments");
+            string path = Path.Combine(AttachmentFolder(repositoryName, Id), AttachmentName(attachmentName));
+            if (File.Exists(path))
+            {
+                File.Delete(path);
+            }
         }
 
         public void DeleteFileAttachments(SecurityCredentials credentials, string repositoryName, int Id)
         {
-            throw NotYet("file attachments");
+            string folder = AttachmentFolder(repositoryName, Id);
+            if (Directory.Exists(folder))
+            {
+                Directory.Delete(folder, true);
+            }
         }
 
         public void CreateFileAttachment(SecurityCredentials credentials, byte[] fileContent, string repositoryName, int Id, string attachmentName)
         {
-            throw NotYet("file attachments");
+            string folder = AttachmentFolder(repositoryName, Id);
+            Directory.CreateDirectory(folder);
+            File.WriteAllBytes(Path.Combine(folder, AttachmentName(attachmentName)), fileContent);
         }
 
         #endregion
+
+        /// <summary>
+        /// Gets the folder of the attachments of (repository, id): &lt;BRARIVAN_HOME&gt;/Attachments/&lt;repositoryName&gt;/&lt;id&gt;.
+        /// </summary>
+        private static string AttachmentFolder(string repositoryName, int id)
+        {
+            return BrariVanHome.Combine("Attachments", AttachmentName(repositoryName), id.ToString(CultureInfo.InvariantCulture));
+        }
+
+        /// <summary>
+        /// Returns a repository or attachment name; one that is empty or holds a path separator or "..",
+        /// which could lead out of the attachments folder, throws ArgumentException.
+        /// </summary>
+        private static string AttachmentName(string name)
+        {
+            if (ValueUtility.IsEmptyOrNullString(name) || name.IndexOfAny(new char[] { '/', '\\' }) >= 0 || name.Contains(".."))
+            {
+                throw new ArgumentException("Not a valid attachment or repository name: " + name);
+            }
+            return name;
+        }
     }
 }

@@ -3,3 +3,6 @@
 
 -- Users and technicians
 CREATE TABLE Technician (Id INTEGER PRIMARY KEY AUTOINCREMENT);
+
+-- Search, file attachments and the preview report
+CREATE TABLE Attachment (Id INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT, OwnerTypeId INTEGER NOT NULL, OwnerId INTEGER NOT NULL);
