@@ -1,10 +1,13 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Linq;
+using BrariVan.Core.BOM;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.Common;
 using BrariVan.Core.BOM.SystemLog;
 using BrariVan.Core.Credential;
+using BrariVan.Core.DAO;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.DirectoryImporter;
 using BrariVan.Core.Search;
@@ -12,93 +15,127 @@ using BrariVan.Utility.Common;
 
 namespace BrariVan.Business.Administration
 {
+    // Conventions of the department, department-number and location methods: a write (create,
+    // update, delete, persist) saves the session it is given at once (session.SaveChanges()), so
+    // Create can return the new key; a look-up that finds nothing returns null, except
+    // GetDepartment(name), which reports NoDepartmentWithThatNameExists; names and numbers are
+    // compared as given, without case. A department is linked to at most one department number
+    // (Department.DepartmentNumberId); a number may serve several departments.
     public partial class AdministrationDataSource
     {
         #region File: Department.cs
 
+        /// <summary>
+        /// The session is opened with the caller's admin credentials, the second ones.
+        /// </summary>
         public DepartmentInfoCollection GetAllDepartmentInfos(SecurityCredentials credentials, SecurityCredentials adminCredentials)
         {
-            throw NotYet("departments and locations");
+            return WithSession(adminCredentials, session => GetAllDepartmentInfos(credentials, session));
         }
 
         public Department GetDepartment(SecurityCredentials credentials, DBSession session, string departmentName)
         {
-            throw NotYet("departments and locations");
+            Department department = DataAccessObject<Department>.Instance().FindBy(session, "Name", departmentName).FirstOrDefault();
+            if (department == null)
+            {
+                throw new AdministrationException(AdministrationErrorCode.NoDepartmentWithThatNameExists, departmentName);
+            }
+            return department;
         }
 
         public DepartmentInfo FindFirstDepartmentInfo(SecurityCredentials credentials, DBSession session, DepartmentNumber deparmentNumber)
         {
-            throw NotYet("departments and locations");
+            return DataAccessObject<Department>.Instance().FindInfos<DepartmentInfo>(session, "DepartmentNumberId = @p0", deparmentNumber.Id).FirstOrDefault();
         }
 
         public DepartmentCollection GetDepartments(SecurityCredentials credentials, DBSession session, DepartmentNumber departmentNumber)
         {
-            throw NotYet("departments and locations");
+            return DataAccessObject<Department>.Instance().FindBy(session, "DepartmentNumberId", departmentNumber.Id).Into(new DepartmentCollection());
         }
 
+        /// <summary>
+        /// Choosing the department may fill in the department number when the department is linked
+        /// to one and the number shown is empty or another one.
+        /// </summary>
         public bool CanDepartmentPopulateDepartmentNumber(SecurityCredentials credentials, DepartmentInfo currentDepartment, DepartmentNumberInfo currentDepartmentNumber)
         {
-            throw NotYet("departments and locations");
+            return currentDepartment != null && currentDepartment.DepartmentNumberId.HasValue
+                && (currentDepartmentNumber == null || currentDepartmentNumber.Id != currentDepartment.DepartmentNumberId.Value);
         }
 
+        /// <summary>
+        /// Choosing the department number may fill in the department when exactly one department
+        /// is linked to the number and the department shown is empty or not linked to it.
+        /// </summary>
         public bool CanDepartmentNumberPopulateDepartment(SecurityCredentials credentials, DepartmentInfo department, DepartmentNumberInfo departmentNumber)
         {
-            throw NotYet("departments and locations");
+            if (departmentNumber == null || (department != null && department.DepartmentNumberId == departmentNumber.Id))
+            {
+                return false;
+            }
+            return WithSession(credentials, session => DataAccessObject<Department>.Instance().Count(session, "DepartmentNumberId = @p0", departmentNumber.Id) == 1);
         }
 
         public DepartmentNumber GetDepartmentNumber(SecurityCredentials credentials, DBSession session, DepartmentInfo departmentInfo)
         {
-            throw NotYet("departments and locations");
+            return departmentInfo.DepartmentNumberId.HasValue ? GetDepartmentNumber(credentials, session, (object)departmentInfo.DepartmentNumberId.Value) : null;
         }
 
+        /// <summary>
+        /// True when another department (another key) already has the name.
+        /// </summary>
         public bool IsDuplicateDepartment(SecurityCredentials credentials, string name, int departmentId)
         {
-            throw NotYet("departments and locations");
+            return WithSession(credentials, session => DataAccessObject<Department>.Instance().Count(session, "Name = @p0 COLLATE NOCASE AND Id <> @p1", name, departmentId) > 0);
         }
 
         public object CreateDepartment(SecurityCredentials credentials, DBSession session, Department o)
         {
-            throw NotYet("departments and locations");
+            PersistDepartment(credentials, session, o);
+            return o.Id;
         }
 
         public void UpdateDepartment(SecurityCredentials credentials, DBSession session, Department o)
         {
-            throw NotYet("departments and locations");
+            DataAccessObject<Department>.Instance().Update(session, o);
+            session.SaveChanges();
         }
 
         public void DeleteDepartment(SecurityCredentials credentials, DBSession session, Department o)
         {
-            throw NotYet("departments and locations");
+            DataAccessObject<Department>.Instance().Delete(session, o);
+            session.SaveChanges();
         }
 
         public Department GetDepartment(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("departments and locations");
+            return DataAccessObject<Department>.Instance().Get(session, id);
         }
 
         public DepartmentInfo GetDepartmentInfo(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("departments and locations");
+            return DataAccessObject<Department>.Instance().FindInfos<DepartmentInfo>(session, "Id = @p0", System.Convert.ToInt32(id)).FirstOrDefault();
         }
 
         public DepartmentInfoCollection GetAllDepartmentInfos(SecurityCredentials credentials, DBSession session)
         {
-            throw NotYet("departments and locations");
+            return DataAccessObject<Department>.Instance().GetAllInfos<DepartmentInfo>(session).Into(new DepartmentInfoCollection());
         }
 
         public Department Convert(SecurityCredentials credentials, DBSession session, DepartmentInfo info)
         {
-            throw NotYet("departments and locations");
+            return GetDepartment(credentials, session, (object)info.Id);
         }
 
         public void PersistDepartment(SecurityCredentials credentials, DBSession session, Department o)
         {
-            throw NotYet("departments and locations");
+            DataAccessObject<Department>.Instance().Persist(session, o);
+            session.SaveChanges();
         }
 
         public DepartmentCollection FindDepartmentsByName(SecurityCredentials credentials, DBSession session, string name)
         {
-            throw NotYet("departments and locations");
+            return DataAccessObject<Department>.Instance().FindBy(session, "Name", name).Into(new DepartmentCollection());
         }
 
         #endregion

@@ -1,10 +1,13 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Linq;
+using BrariVan.Core.BOM;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.Common;
 using BrariVan.Core.BOM.SystemLog;
 using BrariVan.Core.Credential;
+using BrariVan.Core.DAO;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.DirectoryImporter;
 using BrariVan.Core.Search;
@@ -18,57 +21,61 @@ namespace BrariVan.Business.Administration
 
         public object CreateDepartmentNumber(SecurityCredentials credentials, DBSession session, DepartmentNumber o)
         {
-            throw NotYet("departments and locations");
+            PersistDepartmentNumber(credentials, session, o);
+            return o.Id;
         }
 
         public void UpdateDepartmentNumber(SecurityCredentials credentials, DBSession session, DepartmentNumber o)
         {
-            throw NotYet("departments and locations");
+            DataAccessObject<DepartmentNumber>.Instance().Update(session, o);
+            session.SaveChanges();
         }
 
         public void DeleteDepartmentNumber(SecurityCredentials credentials, DBSession session, DepartmentNumber o)
         {
-            throw NotYet("departments and locations");
+            DataAccessObject<DepartmentNumber>.Instance().Delete(session, o);
+            session.SaveChanges();
         }
 
         public DepartmentNumber GetDepartmentNumber(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("departments and locations");
+            return DataAccessObject<DepartmentNumber>.Instance().Get(session, id);
         }
 
         public DepartmentNumberInfo GetDepartmentNumberInfo(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("departments and locations");
+            return DataAccessObject<DepartmentNumber>.Instance().FindInfos<DepartmentNumberInfo>(session, "Id = @p0", System.Convert.ToInt32(id)).FirstOrDefault();
         }
 
         public DepartmentNumber GetDepartmentNumber(SecurityCredentials credentials, DBSession session, string number)
         {
-            throw NotYet("departments and locations");
+            return FindDepartmentNumbersByNumber(credentials, session, number).FirstOrDefault();
         }
 
         public DepartmentNumberCollection FindDepartmentNumbersByNumber(SecurityCredentials credentials, DBSession session, string number)
         {
-            throw NotYet("departments and locations");
+            return DataAccessObject<DepartmentNumber>.Instance().FindBy(session, "Number", number).Into(new DepartmentNumberCollection());
         }
 
         public DepartmentNumberCollection GetAllDepartmentNumbers(SecurityCredentials credentials, DBSession session)
         {
-            throw NotYet("departments and locations");
+            return DataAccessObject<DepartmentNumber>.Instance().GetAll(session).Into(new DepartmentNumberCollection());
         }
 
         public void PersistDepartmentNumber(SecurityCredentials credentials, DBSession session, DepartmentNumber o)
         {
-            throw NotYet("departments and locations");
+            DataAccessObject<DepartmentNumber>.Instance().Persist(session, o);
+            session.SaveChanges();
         }
 
         public DepartmentNumberInfoCollection GetAllDepartmentNumberInfos(SecurityCredentials credentials, DBSession session)
         {
-            throw NotYet("departments and locations");
+            return DataAccessObject<DepartmentNumber>.Instance().GetAllInfos<DepartmentNumberInfo>(session).Into(new DepartmentNumberInfoCollection());
         }
 
         public DepartmentNumber Convert(SecurityCredentials credentials, DBSession session, DepartmentNumberInfo info)
         {
-            throw NotYet("departments and locations");
+            return GetDepartmentNumber(credentials, session, (object)info.Id);
         }
 
         #endregion

@@ -1,10 +1,13 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Linq;
+using BrariVan.Core.BOM;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.Common;
 using BrariVan.Core.BOM.SystemLog;
 using BrariVan.Core.Credential;
+using BrariVan.Core.DAO;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.DirectoryImporter;
 using BrariVan.Core.Search;
@@ -18,67 +21,71 @@ namespace BrariVan.Business.Administration
 
         public LocationInfoCollection GetAllLocationInfos(SecurityCredentials credentials, SecurityCredentials adminCredentials)
         {
-            throw NotYet("departments and locations");
+            return WithSession(adminCredentials, session => GetAllLocationInfos(credentials, session));
         }
 
         public bool IsDuplicateLocation(SecurityCredentials credentials, string name, int locationId)
         {
-            throw NotYet("departments and locations");
+            return WithSession(credentials, session => DataAccessObject<Location>.Instance().Count(session, "Name = @p0 COLLATE NOCASE AND Id <> @p1", name, locationId) > 0);
         }
 
         public object CreateLocation(SecurityCredentials credentials, DBSession session, Location o)
         {
-            throw NotYet("departments and locations");
+            PersistLocation(credentials, session, o);
+            return o.Id;
         }
 
         public void UpdateLocation(SecurityCredentials credentials, DBSession session, Location o)
         {
-            throw NotYet("departments and locations");
+            DataAccessObject<Location>.Instance().Update(session, o);
+            session.SaveChanges();
         }
 
         public void DeleteLocation(SecurityCredentials credentials, DBSession session, Location o)
         {
-            throw NotYet("departments and locations");
+            DataAccessObject<Location>.Instance().Delete(session, o);
+            session.SaveChanges();
         }
 
         public Location GetLocation(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("departments and locations");
+            return DataAccessObject<Location>.Instance().Get(session, id);
         }
 
         public LocationInfo GetLocationInfo(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("departments and locations");
+            return DataAccessObject<Location>.Instance().FindInfos<LocationInfo>(session, "Id = @p0", System.Convert.ToInt32(id)).FirstOrDefault();
         }
 
         public Location GetLocation(SecurityCredentials credentials, DBSession session, string name)
         {
-            throw NotYet("departments and locations");
+            return FindLocationsByName(credentials, session, name).FirstOrDefault();
         }
 
         public LocationCollection GetAllLocations(SecurityCredentials credentials, DBSession session)
         {
-            throw NotYet("departments and locations");
+            return DataAccessObject<Location>.Instance().GetAll(session).Into(new LocationCollection());
         }
 
         public LocationInfoCollection GetAllLocationInfos(SecurityCredentials credentials, DBSession session)
         {
-            throw NotYet("departments and locations");
+            return DataAccessObject<Location>.Instance().GetAllInfos<LocationInfo>(session).Into(new LocationInfoCollection());
         }
 
         public Location Convert(SecurityCredentials credentials, DBSession session, LocationInfo info)
         {
-            throw NotYet("departments and locations");
+            return GetLocation(credentials, session, (object)info.Id);
         }
 
         public void PersistLocation(SecurityCredentials credentials, DBSession session, Location o)
         {
-            throw NotYet("departments and locations");
+            DataAccessObject<Location>.Instance().Persist(session, o);
+            session.SaveChanges();
         }
 
         public LocationCollection FindLocationsByName(SecurityCredentials credentials, DBSession session, string locationName)
         {
-            throw NotYet("departments and locations");
+            return DataAccessObject<Location>.Instance().FindBy(session, "Name", locationName).Into(new LocationCollection());
         }
 
         #endregion

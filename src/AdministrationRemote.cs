@@ -24,12 +24,13 @@ namespace BrariVan.Business.Administration
         }
 
         /// <summary>
-        /// Keeps the credentials and takes a new data source as the secure delegator.
+        /// Keeps the credentials and takes a new data source, told this instance's host and port, as
+        /// the secure delegator.
         /// </summary>
         public override void OnInit(object initData)
         {
             base.OnInit(initData);
-            SecureDelegator = new AdministrationDataSource();
+            SecureDelegator = new AdministrationDataSource(Host, Port);
         }
     }
 }

@@ -10,6 +10,16 @@ namespace BrariVan.Core.BOM.Administration
     [Serializable]
     public class Department : NamedBusinessObject
     {
+        private int? _departmentNumberId;
+
+        /// <summary>
+        /// Gets or sets the key of the department number the department is linked to, or null.
+        /// </summary>
+        public int? DepartmentNumberId
+        {
+            get { return _departmentNumberId; }
+            set { SetValue(ref _departmentNumberId, value); }
+        }
     }
 
     /// <summary>
@@ -18,6 +28,16 @@ namespace BrariVan.Core.BOM.Administration
     [Serializable]
     public class DepartmentInfo : NamedBusinessObjectInfo
     {
+        private int? _departmentNumberId;
+
+        /// <summary>
+        /// Gets or sets the key of the linked department number, or null.
+        /// </summary>
+        public int? DepartmentNumberId
+        {
+            get { return _departmentNumberId; }
+            set { _departmentNumberId = value; }
+        }
     }
 
     [Serializable]

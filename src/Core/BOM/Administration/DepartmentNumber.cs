@@ -10,6 +10,16 @@ namespace BrariVan.Core.BOM.Administration
     [Serializable]
     public class DepartmentNumber : BusinessObject
     {
+        private string _number;
+
+        /// <summary>
+        /// Gets or sets the number, as the users write it.
+        /// </summary>
+        public string Number
+        {
+            get { return _number; }
+            set { SetValue(ref _number, value); }
+        }
     }
 
     /// <summary>
@@ -18,6 +28,16 @@ namespace BrariVan.Core.BOM.Administration
     [Serializable]
     public class DepartmentNumberInfo : BusinessObjectInfo
     {
+        private string _number;
+
+        /// <summary>
+        /// Gets or sets the number.
+        /// </summary>
+        public string Number
+        {
+            get { return _number; }
+            set { _number = value; }
+        }
     }
 
     [Serializable]
