@@ -1,7 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Reflection.Emit;
 using System.Text.RegularExpressions;
 using BrariVan.Core.Credential;
 using BrariVan.Framework.Component;
@@ -31,6 +33,30 @@ namespace BrariVan.Business.Administration.Tests
                 throw new InvalidOperationException("delegator down");
             }
             return targetMethod.ReturnType.IsValueType && targetMethod.ReturnType != typeof(void) ? Activator.CreateInstance(targetMethod.ReturnType) : null;
+        }
+    }
+
+    /// <summary>
+    /// Builds, once per run, an observer class whose 484 hooks have empty bodies, in an assembly
+    /// that Type.GetType finds by the name the configuration gives.
+    /// </summary>
+    public static class TestObserver
+    {
+        public const string ClassName = "BrariVan.TestObservers.EmptyObserver, BrariVan.TestObservers";
+
+        public static readonly Type Type = Build();
+
+        private static Type Build()
+        {
+            AssemblyBuilder assembly = AssemblyBuilder.DefineDynamicAssembly(new AssemblyName("BrariVan.TestObservers"), AssemblyBuilderAccess.Run);
+            TypeBuilder type = assembly.DefineDynamicModule("BrariVan.TestObservers").DefineType("BrariVan.TestObservers.EmptyObserver", TypeAttributes.Public, typeof(AbstractAdministrationObserver));
+            foreach (MethodInfo hook in typeof(AbstractAdministrationObserver).GetMethods().Where(m => m.IsAbstract))
+            {
+                type.DefineMethod(hook.Name, MethodAttributes.Public | MethodAttributes.Virtual | MethodAttributes.HideBySig, typeof(void),
+                    hook.GetParameters().Select(p => p.ParameterType).ToArray()).GetILGenerator().Emit(OpCodes.Ret);
+            }
+            AppDomain.CurrentDomain.AssemblyResolve += (sender, e) => e.Name.StartsWith("BrariVan.TestObservers,") ? assembly : null;
+            return type.CreateType();
         }
     }
 
