@@ -39,11 +39,9 @@ namespace BrariVan.Core.Licensing
     /// </summary>
     public class License
     {
-        private string _serialNumber;
-
         public string SerialNumber
         {
-            get { return _serialNumber; }
+            get { return null; }
         }
     }
 }
