@@ -25,6 +25,16 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public const string ServiceLoggingCategory = "BrariVan.Business.Administration";
 
+        private static readonly AdministrationConfigurationManager _configurationManager = new AdministrationConfigurationManager();
+
+        /// <summary>
+        /// Gets the manager of the component's configuration handlers, shared by every caller.
+        /// </summary>
+        public static AdministrationConfigurationManager ConfigurationManager
+        {
+            get { return _configurationManager; }
+        }
+
         #region Component
 
         public abstract string Host { get; set; }

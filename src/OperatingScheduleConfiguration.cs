@@ -8,7 +8,6 @@ using BrariVan.Core.Credential;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.DAO.Administration;
 using BrariVan.Utility.Common;
-using BrariVan.Utility.Common.Caching;
 using BrariVan.Utility.Common.Logging;
 using System.Collections;
 

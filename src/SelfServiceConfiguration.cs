@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BrariVan.Core.BOM.Configuration;
-using BrariVan.Core.BOM.Search.CriterionTypes;
 using BrariVan.Core.Configuration;
 using BrariVan.Core.Credential;
 using BrariVan.Core.DAO.Configuration;

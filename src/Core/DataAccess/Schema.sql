@@ -3,3 +3,16 @@
 
 -- Users and technicians
 CREATE TABLE Technician (Id INTEGER PRIMARY KEY AUTOINCREMENT);
+
+-- Configuration: operating schedule, configuration entries, notification templates
+CREATE TABLE OperatingSchedule (Id INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT, IsMaster INTEGER NOT NULL DEFAULT 0, StartTime TEXT, EndTime TEXT);
+CREATE TABLE OperatingDay (Id INTEGER PRIMARY KEY AUTOINCREMENT, OperatingScheduleId INTEGER NOT NULL REFERENCES OperatingSchedule (Id), DayOfWeek INTEGER NOT NULL, IsOperatingDay INTEGER NOT NULL DEFAULT 0);
+CREATE TABLE ScheduledHoliday (Id INTEGER PRIMARY KEY AUTOINCREMENT, OperatingScheduleId INTEGER NOT NULL REFERENCES OperatingSchedule (Id), HolidayDate TEXT NOT NULL);
+CREATE TABLE ConfigurationDataType (Id INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT NOT NULL);
+CREATE TABLE ConfigurationType (Id INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT NOT NULL);
+CREATE TABLE ConfigurationEntry (Id INTEGER PRIMARY KEY AUTOINCREMENT, "Key" TEXT NOT NULL, Value TEXT, ConfigurationDataTypeId INTEGER REFERENCES ConfigurationDataType (Id), ConfigurationTypeId INTEGER REFERENCES ConfigurationType (Id));
+CREATE TABLE Template (Id INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT NOT NULL, RecipientType INTEGER NOT NULL DEFAULT 0, Subject TEXT, Body TEXT);
+INSERT INTO OperatingSchedule (Name, IsMaster, StartTime, EndTime) VALUES ('Master', 1, '0800', '1700');
+INSERT INTO OperatingDay (OperatingScheduleId, DayOfWeek, IsOperatingDay) VALUES (1, 0, 0), (1, 1, 1), (1, 2, 1), (1, 3, 1), (1, 4, 1), (1, 5, 1), (1, 6, 0);
+INSERT INTO ConfigurationDataType (Name) VALUES ('Integer'), ('String');
+INSERT INTO ConfigurationType (Name) VALUES ('SelfService');

@@ -14,5 +14,25 @@ namespace BrariVan.Utility.Common
         {
             return String.IsNullOrEmpty(value);
         }
+
+        /// <summary>
+        /// True when the value is neither null nor empty.
+        /// </summary>
+        public static bool IsNotEmptyOrNullString(string value)
+        {
+            return !String.IsNullOrEmpty(value);
+        }
+
+        /// <summary>
+        /// True when both values are null or the first equals the second.
+        /// </summary>
+        public static bool AreValuesEqual(object first, object second)
+        {
+            if (first == null)
+            {
+                return second == null;
+            }
+            return first.Equals(second);
+        }
     }
 }
