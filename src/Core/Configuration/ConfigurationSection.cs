@@ -65,15 +65,6 @@ namespace BrariVan.Core.Configuration
             return _subsections.Find(section => section.Name == name);
         }
 
-        /// <summary>
-        /// Adds a child section and returns it.
-        /// </summary>
-        public ConfigurationSection AddSubsection(ConfigurationSection section)
-        {
-            _subsections.Add(section);
-            return section;
-        }
-
         #endregion
 
         #region Parameters
