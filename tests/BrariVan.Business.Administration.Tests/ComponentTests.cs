@@ -5,8 +5,10 @@ using System.Linq;
 using System.Reflection;
 using System.Reflection.Emit;
 using System.Text.RegularExpressions;
+using BrariVan.Core.Configuration;
 using BrariVan.Core.Credential;
 using BrariVan.Framework.Component;
+using BrariVan.Framework.ErrorHandling;
 using Xunit;
 
 namespace BrariVan.Business.Administration.Tests
@@ -42,9 +44,12 @@ namespace BrariVan.Business.Administration.Tests
     /// </summary>
     public static class TestObserver
     {
-        public const string ClassName = "BrariVan.TestObservers.EmptyObserver, BrariVan.TestObservers";
-
         public static readonly Type Type = Build();
+
+        /// <summary>
+        /// The name to configure; reading it builds the class.
+        /// </summary>
+        public static readonly string ClassName = "BrariVan.TestObservers.EmptyObserver, BrariVan.TestObservers";
 
         private static Type Build()
         {
@@ -62,6 +67,7 @@ namespace BrariVan.Business.Administration.Tests
 
     public sealed class ComponentTests : IDisposable
     {
+        private const string ImplementationClass = "BrariVan.Business.Administration.AdministrationDataSource, BrariVan.Business.Administration";
         private readonly TestHome _home = new TestHome();
         private readonly StringWriter _log = new StringWriter();
         private readonly TextWriterTraceListener _listener;
@@ -84,18 +90,71 @@ namespace BrariVan.Business.Administration.Tests
             return Regex.Matches(_log.ToString(), text).Count;
         }
 
+        /// <summary>
+        /// Writes the deployment to the live configuration. The factory reads it once per process
+        /// and keeps what it read, so its private flag is cleared for the next call to read it again.
+        /// </summary>
+        private static void Deploy(string implementationClass, string observerClass)
+        {
+            ConfigurationSection root = RampComponentConfiguration.GetComponentConfiguration("BrariVan.Business.Administration");
+            root.GetSubsection("Deployment").SetParameterValue("ImplementationClass", implementationClass);
+            root.GetSubsection("Deployment").SetParameterValue("ObserverClass", observerClass);
+            RampComponentConfiguration.SaveComponentConfiguration("BrariVan.Business.Administration", root);
+            typeof(AdministrationFactory).GetField("_isInitialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+        }
+
+        [Fact]
+        public void FactoryBuildsTheClientWithTheConfiguredObserver()
+        {
+            Deploy(ImplementationClass, TestObserver.ClassName);
+            SecurityCredentials credentials = new SecurityCredentials("tech");
+
+            using (Administration admin = AdministrationFactory.GetInstance(credentials, "server1", 8123))
+            {
+                Assert.IsType<AdministrationRemote>(admin);
+                Assert.Equal("server1", admin.Host);
+                Assert.Equal(8123, admin.Port);
+                Assert.IsType(TestObserver.Type, admin.Observer);
+                Assert.Same(admin.Observer, _home.Open().Observer);
+
+                FakeDelegator fake = FakeDelegator.Create();
+                ((AdministrationInterceptor)admin).SecureDelegator = (IAdministrationSecureDelegator)fake;
+                admin.IsDuplicateLocation("Lab", 0);
+                Assert.Same(credentials, fake.LastArguments[0]);
+            }
+        }
+
+        [Fact]
+        public void FactoryReportsABadDeploymentAndTriesAgain()
+        {
+            Deploy("", "");
+            Assert.Equal("Configuration bootstrap error: Implementation class not specified in configuration.", Assert.Throws<ConfigurationException>(() => _home.Open()).Message);
+            Deploy("NoNamespaceNoAssembly", "");
+            AdministrationException malformed = Assert.Throws<AdministrationException>(() => _home.Open());
+            Assert.Same(ErrorCode.ComponentInitializationError, malformed.Code);
+            Assert.IsType<ArgumentOutOfRangeException>(malformed.InnerException);
+            Deploy("Elsewhere.Impl, Elsewhere, Version=1.0.0.0", "");
+            Assert.Equal("Configuration bootstrap error: Cannot load type: Elsewhere.AdministrationRemote, Elsewhere", Assert.Throws<ConfigurationException>(() => _home.Open()).Message);
+            Deploy(ImplementationClass, "No.Such.Observer, Nowhere");
+            Assert.Equal("Configuration bootstrap error: Cannot load type: No.Such.Observer, Nowhere", Assert.Throws<ConfigurationException>(() => _home.Open()).Message);
+
+            Deploy(ImplementationClass, "");
+            Assert.IsType<AdministrationRemote>(_home.Open());
+        }
+
         [Fact]
         public void InstanceInformationDescribesTheInstance()
         {
-            using (Administration admin = _home.Open())
+            using (Administration admin = AdministrationFactory.GetInstance(new SecurityCredentials("admin"), "server1", 8123))
             {
                 InstanceInformation information = admin.GetInstanceInformation();
 
                 Assert.Equal("BrariVan.Business.Administration", information.ComponentName);
                 Assert.Equal(ComponentInstanceType.Remote, information.InstanceType);
-                Assert.Equal(admin.Host, information.Host);
-                Assert.Equal(admin.Port, information.Port);
+                Assert.Equal("server1", information.Host);
+                Assert.Equal(8123, information.Port);
             }
+            Assert.Equal(-1, AdministrationFactory.GetInstanceInformation().Port);
         }
 
         [Fact]

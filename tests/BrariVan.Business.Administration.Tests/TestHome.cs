@@ -27,9 +27,7 @@ namespace BrariVan.Business.Administration.Tests
         /// </summary>
         public Administration Open(string loginName = "admin")
         {
-            Administration administration = new AdministrationRemote();
-            administration.OnInit(new SecurityCredentials(loginName));
-            return administration;
+            return AdministrationFactory.GetInstance(new SecurityCredentials(loginName));
         }
 
         public void Dispose()
