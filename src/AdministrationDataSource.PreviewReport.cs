@@ -5,19 +5,14 @@ using System.Xml;
 using System.Xml.Linq;
 using System.Xml.Xsl;
 using BrariVan.Core.BOM.Administration;
+using BrariVan.Core.Configuration;
 using BrariVan.Core.DAO;
 using BrariVan.Core.DataAccess;
-using BrariVan.Utility.Common;
 
 namespace BrariVan.Business.Administration
 {
     public partial class AdministrationDataSource
     {
-        /// <summary>
-        /// The prefix of the names of the report files shipped in the assembly.
-        /// </summary>
-        private const string ReportResourcePrefix = "BrariVan.Business.Administration.Reports.";
-
         /// <summary>
         /// Renders the record through the stylesheet. The report configuration file holds Module
         /// sections of Template sections; the template's record attribute names the kind of record.
@@ -56,17 +51,21 @@ namespace BrariVan.Business.Administration
         }
 
         /// <summary>
-        /// Opens a report file from BRARIVAN_HOME, else the one of that name shipped in the assembly.
+        /// Opens a report file from the configuration store: BRARIVAN_HOME, else the file of that
+        /// name shipped with the configuration defaults.
         /// </summary>
         private static Stream OpenReportFile(string fileName)
         {
-            string path = BrariVanHome.Combine(fileName);
-            Stream stream = File.Exists(path) ? File.OpenRead(path) : typeof(AdministrationDataSource).Assembly.GetManifestResourceStream(ReportResourcePrefix + fileName);
-            if (stream == null)
+            ConfigurationSection file;
+            using (Configuration configuration = ConfigurationFactory.GetInstance())
+            {
+                file = configuration.GetRootSection(new ConfigurationLocator(fileName, true));
+            }
+            if (file == null)
             {
                 throw new FileNotFoundException("There is no report file " + fileName + ".", fileName);
             }
-            return stream;
+            return new MemoryStream(file.ConfigurationData.Content);
         }
     }
 }
