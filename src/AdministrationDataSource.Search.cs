@@ -67,18 +67,7 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public DataSet GetTechnicianSearchResults(SecurityCredentials credentials, SecurityCredentials securityCredentials, SearchHandler searchHandler)
         {
-            DBSession session = DBSession.OpenNew(securityCredentials ?? credentials);
-            try
-            {
-                using (session.Connect())
-                {
-                    return SearchResults<Technician>(session, searchHandler, null);
-                }
-            }
-            finally
-            {
-                session.Close();
-            }
+            return WithSession(securityCredentials ?? credentials, session => SearchResults<Technician>(session, searchHandler, null));
         }
 
         public DataSet GetTechnicianSearchResults(SecurityCredentials credentials, SearchHandler searchHandler)
