@@ -1,10 +1,13 @@
 using System;
 using System.Collections;
 using System.Data;
+using BrariVan.Core.BOM;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.Common;
 using BrariVan.Core.BOM.SystemLog;
 using BrariVan.Core.Credential;
+using BrariVan.Core.DAO;
+using BrariVan.Core.DAO.Administration;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.DirectoryImporter;
 using BrariVan.Core.Search;
@@ -16,19 +19,37 @@ namespace BrariVan.Business.Administration
     {
         #region File: Configuration.cs
 
+        /// <summary>
+        /// Tells whether the self-service configuration allows users to be created automatically.
+        /// </summary>
         public bool IsSelfServiceAutoCreateAllowed(SecurityCredentials credentials)
         {
             throw NotYet("users and technicians");
         }
 
+        /// <summary>
+        /// Gets the technicians that have an e-mail address.
+        /// </summary>
         public TechnicianCollection FindTechniciansWithEmail(SecurityCredentials credentials, DBSession session)
         {
-            throw NotYet("users and technicians");
+            return TechnicianDAO.Instance().Find(session, "EMail IS NOT NULL AND EMail <> ''").Into(new TechnicianCollection());
         }
 
+        /// <summary>
+        /// Gets the user with its department and location; null when there is no such user.
+        /// </summary>
         public UserWithInvoiceInfo GetUserWithInvoiceInfo(SecurityCredentials credentials, DBSession session, int id)
         {
-            throw NotYet("users and technicians");
+            User user = UserDAO.Instance().Get(session, id);
+            if (user == null)
+            {
+                return null;
+            }
+            UserWithInvoiceInfo info = new UserWithInvoiceInfo();
+            info.User = user;
+            info.Department = DataAccessObject<Department>.Instance().Get(session, user.DepartmentId);
+            info.Location = DataAccessObject<Location>.Instance().Get(session, user.LocationId);
+            return info;
         }
 
         #endregion

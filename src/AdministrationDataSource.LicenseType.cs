@@ -1,10 +1,12 @@
 using System;
 using System.Collections;
 using System.Data;
+using BrariVan.Core.BOM;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.Common;
 using BrariVan.Core.BOM.SystemLog;
 using BrariVan.Core.Credential;
+using BrariVan.Core.DAO;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.DirectoryImporter;
 using BrariVan.Core.Search;
@@ -16,18 +18,24 @@ namespace BrariVan.Business.Administration
     {
         #region File: LicenseTypeInfo.cs
 
+        /// <summary>
+        /// Gets the light views of every licence type.
+        /// </summary>
         public LicenseTypeInfoCollection GetAllLicenseTypeInfos(SecurityCredentials credentials, DBSession session)
         {
-            throw NotYet("users and technicians");
+            return DataAccessObject<LicenseType>.Instance().GetAllInfos<LicenseTypeInfo>(session).Into(new LicenseTypeInfoCollection());
         }
 
         #endregion
 
         #region File: LicenseType.cs
 
+        /// <summary>
+        /// Gets the licence type the light view shows.
+        /// </summary>
         public LicenseType Convert(SecurityCredentials credentials, DBSession session, LicenseTypeInfo info)
         {
-            throw NotYet("users and technicians");
+            return DataAccessObject<LicenseType>.Instance().Get(session, info.Id);
         }
 
         #endregion

@@ -1,4 +1,6 @@
 using System;
+using BrariVan.Core.Credential;
+using BrariVan.Core.DataAccess;
 using BrariVan.Framework.Component;
 
 namespace BrariVan.Business.Administration
@@ -47,6 +49,25 @@ namespace BrariVan.Business.Administration
         private static NotSupportedException NotYet(string job)
         {
             return new NotSupportedException("Not available until this job lands: " + job + ".");
+        }
+
+        /// <summary>
+        /// Does the work of a job that gets no session on a new session of the caller, closed afterwards.
+        /// </summary>
+        private static T InNewSession<T>(SecurityCredentials credentials, Func<DBSession, T> work)
+        {
+            DBSession session = DBSession.OpenNew(credentials);
+            try
+            {
+                using (session.Connect())
+                {
+                    return work(session);
+                }
+            }
+            finally
+            {
+                session.Close();
+            }
         }
     }
 }

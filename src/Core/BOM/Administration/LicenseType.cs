@@ -5,11 +5,18 @@ using BrariVan.Core.BOM;
 namespace BrariVan.Core.BOM.Administration
 {
     /// <summary>
-    /// A LicenseType row.
+    /// A LicenseType row: one kind of licence, by name and value.
     /// </summary>
     [Serializable]
     public class LicenseType : NamedBusinessObject
     {
+        private LicenseTypeValue _value;
+
+        public LicenseTypeValue Value
+        {
+            get { return _value; }
+            set { SetValue(ref _value, value); }
+        }
     }
 
     /// <summary>
@@ -30,5 +37,19 @@ namespace BrariVan.Core.BOM.Administration
     /// </summary>
     public enum LicenseTypeValue
     {
+        /// <summary>
+        /// No licence: a technician that may not sign in.
+        /// </summary>
+        None = 0,
+
+        /// <summary>
+        /// A licence held by one named technician.
+        /// </summary>
+        Named = 1,
+
+        /// <summary>
+        /// A self-service licence held by a user.
+        /// </summary>
+        EndUser = 2
     }
 }
