@@ -169,7 +169,7 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public TechnicianInfoCollection GetAllTechnicianInfos(SecurityCredentials credentials, SecurityCredentials dbSession)
         {
-            return InNewSession(dbSession ?? credentials, session => TechnicianDAO.Instance().GetAllInfos(session));
+            return WithSession(dbSession ?? credentials, session => TechnicianDAO.Instance().GetAllInfos(session));
         }
 
         /// <summary>
@@ -320,7 +320,7 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public bool TryGetTechnicianDomainUserBySid(SecurityCredentials credentials, string sid, out string domainUser)
         {
-            Technician technician = InNewSession(credentials, session => GetTechnicianBySID(credentials, session, sid));
+            Technician technician = WithSession(credentials, session => GetTechnicianBySID(credentials, session, sid));
             domainUser = technician == null ? null : technician.DomainUser;
             return technician != null;
         }
@@ -330,7 +330,7 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public bool TryGetTechnicianLoginBySid(SecurityCredentials credentials, string sid, out string login)
         {
-            Technician technician = InNewSession(credentials, session => GetTechnicianBySID(credentials, session, sid));
+            Technician technician = WithSession(credentials, session => GetTechnicianBySID(credentials, session, sid));
             login = technician == null ? null : technician.Login;
             return technician != null;
         }
@@ -364,7 +364,7 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public int GetAllocatedLicenseCount(SecurityCredentials credentials, LicenseTypeValue licenseTypeValue)
         {
-            return InNewSession(credentials, session => licenseTypeValue == LicenseTypeValue.EndUser
+            return WithSession(credentials, session => licenseTypeValue == LicenseTypeValue.EndUser
                 ? UserDAO.Instance().Count(session, "SelfServiceAuthorized = 1")
                 : TechnicianDAO.Instance().Count(session, "LicenseType = @p0", licenseTypeValue));
         }
@@ -382,7 +382,7 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public bool IsDuplicateTechnicianName(SecurityCredentials credentials, string name, int technicianId)
         {
-            return InNewSession(credentials, session => TechnicianDAO.Instance().Count(session, "Name = @p0 COLLATE NOCASE AND Id <> @p1", name, technicianId) > 0);
+            return WithSession(credentials, session => TechnicianDAO.Instance().Count(session, "Name = @p0 COLLATE NOCASE AND Id <> @p1", name, technicianId) > 0);
         }
 
         /// <summary>
@@ -390,7 +390,7 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public bool IsDuplicateTechnicianLogin(SecurityCredentials credentials, string login, int technicianId)
         {
-            return InNewSession(credentials, session => TechnicianDAO.Instance().Count(session, "Login = @p0 COLLATE NOCASE AND Id <> @p1", login, technicianId) > 0);
+            return WithSession(credentials, session => TechnicianDAO.Instance().Count(session, "Login = @p0 COLLATE NOCASE AND Id <> @p1", login, technicianId) > 0);
         }
 
         #endregion

@@ -223,7 +223,7 @@ namespace BrariVan.Business.Administration
             {
                 throw new InvalidOperationException("The self-service configuration does not allow users to be created automatically.");
             }
-            InNewSession(credentials, session =>
+            WithSession(credentials, session =>
             {
                 SaveUser(credentials, session, user, true);
                 return user;
@@ -235,7 +235,7 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public bool IsUserLoginIdAvailable(SecurityCredentials credentials, string loginId)
         {
-            return InNewSession(credentials, session => FindUsersByLogin(credentials, session, loginId).Count == 0);
+            return WithSession(credentials, session => FindUsersByLogin(credentials, session, loginId).Count == 0);
         }
 
         /// <summary>
@@ -243,7 +243,7 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public bool TryGetDomainUserBySid(SecurityCredentials credentials, string sid, out string domainUser)
         {
-            User user = InNewSession(credentials, session => GetUserBySID(credentials, session, sid));
+            User user = WithSession(credentials, session => GetUserBySID(credentials, session, sid));
             domainUser = user == null ? null : user.DomainUser;
             return user != null;
         }

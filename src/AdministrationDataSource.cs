@@ -52,16 +52,17 @@ namespace BrariVan.Business.Administration
         }
 
         /// <summary>
-        /// Does the work of a job that gets no session on a new session of the caller, closed afterwards.
+        /// Runs a read for a method that is given no session, in a session opened for the
+        /// credentials and closed afterwards.
         /// </summary>
-        private static T InNewSession<T>(SecurityCredentials credentials, Func<DBSession, T> work)
+        private static T WithSession<T>(SecurityCredentials credentials, Func<DBSession, T> read)
         {
             DBSession session = DBSession.OpenNew(credentials);
             try
             {
                 using (session.Connect())
                 {
-                    return work(session);
+                    return read(session);
                 }
             }
             finally
