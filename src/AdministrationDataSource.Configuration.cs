@@ -24,7 +24,7 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public bool IsSelfServiceAutoCreateAllowed(SecurityCredentials credentials)
         {
-            throw NotYet("users and technicians");
+            return Administration.ConfigurationManager.GetSelfServiceConfiguration(credentials).AllowAutoCreate;
         }
 
         /// <summary>

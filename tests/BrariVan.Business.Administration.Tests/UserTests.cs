@@ -148,6 +148,23 @@ namespace BrariVan.Business.Administration.Tests
         }
 
         [Fact]
+        public void AutoCreatedSelfServiceUsersNeedTheConfigurationAndALicence()
+        {
+            User user = new User();
+            user.Login = "portal";
+
+            Assert.False(_admin.IsSelfServiceAutoCreateAllowed());
+            Assert.Throws<InvalidOperationException>(() => _admin.AutoCreateSelfServiceUser(user));
+            SelfServiceConfiguration configuration = Administration.ConfigurationManager.GetSelfServiceConfiguration(new SecurityCredentials("admin"));
+            configuration.AllowAutoCreate = true;
+            configuration.SaveChanges();
+            Assert.True(_admin.IsSelfServiceAutoCreateAllowed());
+            LicenseUnavailableException ex = Assert.Throws<LicenseUnavailableException>(() => _admin.AutoCreateSelfServiceUser(user));
+            Assert.Same(AdministrationErrorCode.NoEndUserLicenseAvailableError, ex.Code);
+            Assert.Null(_admin.GetUserByLogin(Fresh(), "portal"));
+        }
+
+        [Fact]
         public void AssetsOfAUserAreCounted()
         {
             User user = Create("jdoe");
