@@ -4,7 +4,6 @@ using BrariVan.Core.BOM.Common;
 
 using BrariVan.Core.DataAccess;
 
-using BrariVan.Utility.CodeGeneration;
 using BrariVan.Utility.Common;
 
 namespace BrariVan.Business.Administration

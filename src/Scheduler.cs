@@ -6,7 +6,6 @@ using BrariVan.Core.BOM.Common;
 using BrariVan.Core.Configuration;
 using BrariVan.Core.DataAccess;
 
-using BrariVan.Utility.CodeGeneration;
 using BrariVan.Utility.Common;
 
 namespace BrariVan.Business.Administration

@@ -50,7 +50,7 @@ namespace BrariVan.Business.Administration
             }
 
             int numberOfLoginsDone = _technicianPreferencesConfiguration.IncrementLoginsCount();
-            int numberOfLoginsForSurvey = ConfigurationManager.InProductSurveyConfiguration.NumberOfLoginsForSurvey;
+            int numberOfLoginsForSurvey = Administration.ConfigurationManager.InProductSurveyConfiguration.NumberOfLoginsForSurvey;
 
             // Equality rather than at-least means the prompt appears once, on the exact login
             // reaching the configured count.
@@ -74,7 +74,7 @@ namespace BrariVan.Business.Administration
 
             // The parameters are appended directly to the configured base link, so that link must
             // already end with the query separator.
-            string url = ConfigurationManager.InProductSurveyConfiguration.SurveyURL + String.Format("SerialNumber={0}&language={1}", serialNumber, language);
+            string url = Administration.ConfigurationManager.InProductSurveyConfiguration.SurveyURL + String.Format("SerialNumber={0}&language={1}", serialNumber, language);
             return url;
         }
         #endregion

@@ -44,7 +44,7 @@ namespace BrariVan.Business.Administration
                 }
 
                 // Determine if a previous task set to run this scheduled task.
-                if (dateTime >= scheduledTime && (_schedule.LastTaskExecutionDate == null || (storedScheduledTime.Date - _schedule.LastTaskExecutionDate.GetValueOrDefault()).Days / 7 >= _schedule.Recurrence.Periodicity))
+                if (dateTime >= scheduledTime && (_schedule.LastTaskExecutionDate == null || (storedScheduledTime.Date - _schedule.LastTaskExecutionDate.GetValueOrDefault().Date).Days / 7 >= _schedule.Recurrence.Periodicity))
                 {
                     isReadyToRun = true;
                     scheduledDateTime = scheduledTime;

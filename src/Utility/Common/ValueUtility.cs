@@ -14,5 +14,16 @@ namespace BrariVan.Utility.Common
         {
             return String.IsNullOrEmpty(value);
         }
+
+        /// <summary>
+        /// Throws an ArgumentNullException naming the argument when its value is null.
+        /// </summary>
+        public static void AssertNotNullObject(string name, object value)
+        {
+            if (value == null)
+            {
+                throw new ArgumentNullException(name);
+            }
+        }
     }
 }
