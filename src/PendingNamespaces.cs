@@ -1,5 +1,3 @@
 // Namespaces the first-commit files import whose types other issues add; each line goes when its
 // namespace holds a type, and this file goes with the last one.
-namespace BrariVan.Core.Configuration { }
-namespace BrariVan.Core.SystemNotification { }
 namespace BrariVan.Core.BOM.ChangeManagement { }
