@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using BrariVan.Core.Configuration;
 
 namespace BrariVan.Core.Localization
 {
@@ -33,7 +34,7 @@ namespace BrariVan.Core.Localization
     }
 
     /// <summary>
-    /// Looks texts up by metadata id for one language.
+    /// Looks texts up by metadata id for one language in the configuration store.
     /// </summary>
     public class Localizer
     {
@@ -52,7 +53,11 @@ namespace BrariVan.Core.Localization
         {
             get
             {
-                string text = null; // TODO store lookup
+                string text;
+                using (BrariVan.Core.Configuration.Configuration configuration = ConfigurationFactory.GetInstance())
+                {
+                    text = configuration.GetLocalizedText(metadataId, _language.TranslatId);
+                }
                 return text ?? "[" + metadataId.ToString(CultureInfo.InvariantCulture) + "]";
             }
         }
@@ -99,15 +104,24 @@ namespace BrariVan.Core.Localization
     }
 
     /// <summary>
-    /// The language settings of one technician.
+    /// The language settings of one technician: the language id in the "languagePreference"
+    /// parameter of the technician's preferences, the default language when it has none.
     /// </summary>
     public class TechnicianLanguageConfiguration
     {
+        private const string LanguagePreferenceParameterName = "languagePreference";
+
         private readonly LanguageDetail _languagePreference;
 
         internal TechnicianLanguageConfiguration(string technicianLogin)
         {
-            _languagePreference = new LanguageDetail(Localization.DefaultTranslatId); // TODO store
+            ConfigurationSection preferences;
+            using (BrariVan.Core.Configuration.Configuration configuration = ConfigurationFactory.GetInstance())
+            {
+                preferences = configuration.GetRootSection(ConfigurationLocatorFactory.GetTechnicianPreferencesLocator(technicianLogin));
+            }
+            string translatId = preferences == null ? null : preferences.GetStringParameterValue(LanguagePreferenceParameterName);
+            _languagePreference = new LanguageDetail(translatId == null ? Localization.DefaultTranslatId : Int32.Parse(translatId, CultureInfo.InvariantCulture));
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using BrariVan.Core.BOM.Common.ScheduledTasks;
 
 namespace BrariVan.Core.BOM.Common
 {
@@ -61,8 +62,8 @@ namespace BrariVan.Core.BOM.Common
         private DateTime _startTime;
         private DateTime? _endTime;
         private int _periodicity;
-        private ScheduledTasks.FrequencyType _frequency;
-        private ScheduledTasks.WeekDays? _weekDays;
+        private FrequencyType _frequency;
+        private WeekDays? _weekDays;
 
         /// <summary>
         /// Gets or sets the time of day of the run, or the start of the hourly window; only the
@@ -95,7 +96,7 @@ namespace BrariVan.Core.BOM.Common
         /// <summary>
         /// Gets or sets how often the task runs.
         /// </summary>
-        public ScheduledTasks.FrequencyType Frequency
+        public FrequencyType Frequency
         {
             get { return _frequency; }
             set { _frequency = value; }
@@ -104,7 +105,7 @@ namespace BrariVan.Core.BOM.Common
         /// <summary>
         /// Gets or sets the weekdays of a weekly schedule; null means every day.
         /// </summary>
-        public ScheduledTasks.WeekDays? WeekDays
+        public WeekDays? WeekDays
         {
             get { return _weekDays; }
             set { _weekDays = value; }
