@@ -16,3 +16,8 @@ INSERT INTO OperatingSchedule (Name, IsMaster, StartTime, EndTime) VALUES ('Mast
 INSERT INTO OperatingDay (OperatingScheduleId, DayOfWeek, IsOperatingDay) VALUES (1, 0, 0), (1, 1, 1), (1, 2, 1), (1, 3, 1), (1, 4, 1), (1, 5, 1), (1, 6, 0);
 INSERT INTO ConfigurationDataType (Name) VALUES ('Integer'), ('String');
 INSERT INTO ConfigurationType (Name) VALUES ('SelfService');
+
+-- Departments, department numbers and locations
+CREATE TABLE DepartmentNumber (Id INTEGER PRIMARY KEY AUTOINCREMENT, Number TEXT);
+CREATE TABLE Department (Id INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT, DepartmentNumberId INTEGER);
+CREATE TABLE Location (Id INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT);
