@@ -36,7 +36,8 @@ namespace BrariVan.Business.Administration
         }
 
         /// <summary>
-        /// Gets the user with its department and location; null when there is no such user.
+        /// Gets the user with its department, the department's number and its location; null when
+        /// there is no such user.
         /// </summary>
         public UserWithInvoiceInfo GetUserWithInvoiceInfo(SecurityCredentials credentials, DBSession session, int id)
         {
@@ -48,6 +49,7 @@ namespace BrariVan.Business.Administration
             UserWithInvoiceInfo info = new UserWithInvoiceInfo();
             info.User = user;
             info.Department = DataAccessObject<Department>.Instance().Get(session, user.DepartmentId);
+            info.DepartmentNumber = info.Department == null ? null : DataAccessObject<DepartmentNumber>.Instance().Get(session, info.Department.DepartmentNumberId);
             info.Location = DataAccessObject<Location>.Instance().Get(session, user.LocationId);
             return info;
         }

@@ -94,25 +94,5 @@ namespace BrariVan.Business.Administration
         {
             return new NotSupportedException("Not available until this job lands: " + job + ".");
         }
-
-        /// <summary>
-        /// Runs a read for a method that is given no session, in a session opened for the
-        /// credentials and closed afterwards.
-        /// </summary>
-        private static T WithSession<T>(SecurityCredentials credentials, Func<DBSession, T> read)
-        {
-            DBSession session = DBSession.OpenNew(credentials);
-            try
-            {
-                using (session.Connect())
-                {
-                    return read(session);
-                }
-            }
-            finally
-            {
-                session.Close();
-            }
-        }
     }
 }

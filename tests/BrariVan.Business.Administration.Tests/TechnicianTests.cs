@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.Common;
 using BrariVan.Core.Credential;
@@ -11,18 +12,27 @@ namespace BrariVan.Business.Administration.Tests
     {
         private readonly TestHome _home = new TestHome();
         private readonly Administration _admin;
+        private readonly List<DBSession> _sessions = new List<DBSession>();
         private readonly DBSession _session;
 
         public TechnicianTests()
         {
             _admin = _home.Open("ann");
-            _session = UserTests.Fresh();
+            _session = Fresh();
         }
 
         public void Dispose()
         {
-            _session.Close();
+            _sessions.ForEach(s => s.Close());
+            _admin.Dispose();
             _home.Dispose();
+        }
+
+        private DBSession Fresh()
+        {
+            DBSession session = DBSession.OpenNew(new SecurityCredentials("admin")).Connect();
+            _sessions.Add(session);
+            return session;
         }
 
         private Technician Create(string login, string eMail = null)
@@ -45,7 +55,7 @@ namespace BrariVan.Business.Administration.Tests
             Technician bob = Create("bob");
             bob.LoggedIn = true;
             _admin.PersistTechnician(_session, bob, LicenseTypeValue.None);
-            DBSession other = UserTests.Fresh();
+            DBSession other = Fresh();
 
             Assert.Equal(LicenseTypeValue.None, _admin.GetTechnician(other, ann.Id).LicenseType);
             Assert.Equal("ann", _admin.GetTechnicianInfo(other, ann.Id).Login);
@@ -77,7 +87,7 @@ namespace BrariVan.Business.Administration.Tests
             Assert.Null(found);
 
             _admin.DeleteTechnician(_session, bob);
-            Assert.Null(_admin.GetTechnician(UserTests.Fresh(), bob.Id));
+            Assert.Null(_admin.GetTechnician(Fresh(), bob.Id));
         }
 
         [Fact]
@@ -115,11 +125,11 @@ namespace BrariVan.Business.Administration.Tests
             Technician ann = Create("ann");
             Technician held = Create("held");
             _session.Execute("UPDATE Technician SET LicenseType = 1 WHERE Id = @p0", held.Id);
-            held = _admin.GetTechnician(UserTests.Fresh(), held.Id);
+            held = _admin.GetTechnician(Fresh(), held.Id);
 
             Assert.Throws<LicenseUnavailableException>(() => _admin.SetLicenseType(_session, ann, LicenseTypeValue.Named));
             Assert.Throws<LicenseUnavailableException>(() => _admin.IsTechnicianLicenseAvailable(_session, ann, LicenseTypeValue.Named));
-            Assert.Equal(LicenseTypeValue.None, _admin.GetTechnician(UserTests.Fresh(), ann.Id).LicenseType);
+            Assert.Equal(LicenseTypeValue.None, _admin.GetTechnician(Fresh(), ann.Id).LicenseType);
             Assert.True(_admin.IsTechnicianLicenseAvailable(_session, held, LicenseTypeValue.Named));
             Assert.True(_admin.IsTechnicianLicenseAvailable(_session, ann, LicenseTypeValue.None));
             held.EMail = "held@example.com";

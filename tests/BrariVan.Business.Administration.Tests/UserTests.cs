@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.Common;
 using BrariVan.Core.Credential;
@@ -11,6 +12,7 @@ namespace BrariVan.Business.Administration.Tests
     {
         private readonly TestHome _home = new TestHome();
         private readonly Administration _admin;
+        private readonly List<DBSession> _sessions = new List<DBSession>();
         private readonly DBSession _session;
 
         public UserTests()
@@ -21,13 +23,19 @@ namespace BrariVan.Business.Administration.Tests
 
         public void Dispose()
         {
-            _session.Close();
+            _sessions.ForEach(s => s.Close());
+            _admin.Dispose();
             _home.Dispose();
         }
 
-        internal static DBSession Fresh()
+        /// <summary>
+        /// A new session, so reads see what is stored rather than what an earlier session tracks.
+        /// </summary>
+        private DBSession Fresh()
         {
-            return DBSession.OpenNew(new SecurityCredentials("admin")).Connect();
+            DBSession session = DBSession.OpenNew(new SecurityCredentials("admin")).Connect();
+            _sessions.Add(session);
+            return session;
         }
 
         private User Create(string login)
@@ -171,6 +179,34 @@ namespace BrariVan.Business.Administration.Tests
             _session.Execute("INSERT INTO Asset (UserId) VALUES (@p0), (@p0), (@p1)", user.Id, user.Id + 1);
 
             Assert.Equal(2, _admin.GetAssetCount(_session, user));
+        }
+
+        [Fact]
+        public void UserWithInvoiceInfoHasItsDepartmentNumberAndLocation()
+        {
+            DepartmentNumber number = new DepartmentNumber();
+            number.Number = "D-100";
+            Department department = new Department();
+            department.Name = "Sales";
+            department.DepartmentNumberId = (int)_admin.CreateDepartmentNumber(_session, number);
+            Location location = new Location();
+            location.Name = "Leeds";
+            User user = Create("jdoe");
+            user.DepartmentId = (int)_admin.CreateDepartment(_session, department);
+            user.LocationId = (int)_admin.CreateLocation(_session, location);
+            _admin.PersistUser(_session, user);
+            User bare = Create("bare");
+
+            UserWithInvoiceInfo info = _admin.GetUserWithInvoiceInfo(Fresh(), user.Id);
+            Assert.Equal("jdoe", info.User.Login);
+            Assert.Equal("Sales", info.Department.Name);
+            Assert.Equal("D-100", info.DepartmentNumber.Number);
+            Assert.Equal("Leeds", info.Location.Name);
+            info = _admin.GetUserWithInvoiceInfo(Fresh(), bare.Id);
+            Assert.Null(info.Department);
+            Assert.Null(info.DepartmentNumber);
+            Assert.Null(info.Location);
+            Assert.Null(_admin.GetUserWithInvoiceInfo(Fresh(), 999));
         }
     }
 }

@@ -138,13 +138,15 @@ namespace BrariVan.Core.BOM.Administration
     }
 
     /// <summary>
-    /// A user with the information an invoice needs: whom to bill, in which department and where.
+    /// A user with the information an invoice needs: whom to bill, in which department, under which
+    /// department number, and where.
     /// </summary>
     [Serializable]
     public class UserWithInvoiceInfo
     {
         private User _user;
         private Department _department;
+        private DepartmentNumber _departmentNumber;
         private Location _location;
 
         public User User
@@ -160,6 +162,15 @@ namespace BrariVan.Core.BOM.Administration
         {
             get { return _department; }
             set { _department = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets the number (charge code) of the user's department; null when there is none.
+        /// </summary>
+        public DepartmentNumber DepartmentNumber
+        {
+            get { return _departmentNumber; }
+            set { _departmentNumber = value; }
         }
 
         /// <summary>
