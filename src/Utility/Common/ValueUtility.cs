@@ -34,5 +34,16 @@ namespace BrariVan.Utility.Common
             }
             return first.Equals(second);
         }
+
+        /// <summary>
+        /// Throws an ArgumentNullException naming the argument when its value is null.
+        /// </summary>
+        public static void AssertNotNullObject(string name, object value)
+        {
+            if (value == null)
+            {
+                throw new ArgumentNullException(name);
+            }
+        }
     }
 }
