@@ -35,6 +35,71 @@ namespace BrariVan.Business.Administration.Tests
             return results.Tables[0].Rows.Cast<DataRow>().Select(r => (string)r["Name"]).ToArray();
         }
 
+        private User NewUser(string login, string fullName)
+        {
+            User user = new User { Login = login, FullName = fullName };
+            _admin.CreateUser(_session, user);
+            return user;
+        }
+
+        [Fact]
+        public void UsersAreFoundLessTheFilteredOutIds()
+        {
+            User ann = NewUser("ann", "Ann Smith");
+            NewUser("bob", "Bob Jones");
+            User cy = NewUser("cy", "Cy Smithers");
+
+            SearchHandler found = _admin.SearchUsers(_session, "smith");
+
+            Assert.Equal(new[] { ann.Id, cy.Id }, found.MatchedIds);
+            DataTable rows = _admin.GetUserSearchResults(_session, found, new IdCollection { ann.Id }).Tables["User"];
+            Assert.Equal(new object[] { "cy" }, rows.Rows.Cast<DataRow>().Select(r => r["Login"]));
+            Assert.Equal(2, _admin.GetUserSearchResults(_session, found).Tables["User"].Rows.Count);
+        }
+
+        [Fact]
+        public void TechniciansAreFound()
+        {
+            _admin.PersistTechnician(_session, new Technician { Name = "Dana Fix", Login = "dana" }, LicenseTypeValue.None);
+            _admin.PersistTechnician(_session, new Technician { Name = "Eli Mend", Login = "eli" }, LicenseTypeValue.None);
+
+            SearchHandler found = _admin.SearchTechnicians(_session, "ELI");
+
+            Assert.Equal(new[] { "Eli Mend" }, Names(_admin.GetTechnicianSearchResults(found)));
+            Assert.Equal(new[] { "Eli Mend" }, Names(_admin.GetTechnicianSearchResults(new SecurityCredentials("clerk"), found)));
+            Assert.Equal("None", _admin.GetTechnicianSearchResults(found).Tables[0].Rows[0]["LicenseType"]);
+        }
+
+        private string Report(string moduleSectionName, string templateSectionName, int recordId)
+        {
+            return _admin.GetPreviewReport(_session, "PreviewReports.xml", moduleSectionName, templateSectionName, "UserPreview.xsl", recordId);
+        }
+
+        [Fact]
+        public void PreviewReportShowsTheRecord()
+        {
+            NewUser("ann", "Ann Smith");
+            User bob = NewUser("bob", "Bob Jones");
+
+            string report = Report("Administration", "User", bob.Id);
+
+            Assert.Contains("<td>Bob Jones</td>", report);
+            Assert.DoesNotContain("Ann", report);
+        }
+
+        [Fact]
+        public void ReportFilesInTheHomeFolderComeFirst()
+        {
+            User ann = NewUser("ann", "Ann Smith");
+            File.WriteAllText(Path.Combine(_home.Folder, "UserPreview.xsl"), "<xsl:stylesheet version='1.0' xmlns:xsl='http://www.w3.org/1999/XSL/Transform'>"
+                + "<xsl:output method='text'/><xsl:template match='/'>Login: <xsl:value-of select='Report/User/Login'/></xsl:template></xsl:stylesheet>");
+
+            Assert.Equal("Login: ann", Report("Administration", "User", ann.Id));
+            Assert.Null(Report("Administration", "User", ann.Id + 1));
+            Assert.Throws<ArgumentException>(() => Report("Administration", "Nothing", ann.Id));
+            Assert.Throws<FileNotFoundException>(() => _admin.GetPreviewReport(_session, "Missing.xml", "Administration", "User", "UserPreview.xsl", ann.Id));
+        }
+
         [Fact]
         public void DepartmentsAndLocationsAreFound()
         {

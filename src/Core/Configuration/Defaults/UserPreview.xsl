@@ -6,7 +6,7 @@
     <html>
       <body>
         <xsl:for-each select="Report/User">
-          <h1>User <xsl:value-of select="Id" /></h1>
+          <h1><xsl:value-of select="FullName" /></h1>
           <table>
             <xsl:for-each select="*">
               <tr>
