@@ -1,0 +1,111 @@
+using System;
+using System.Diagnostics;
+using System.DirectoryServices.Protocols;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using BrariVan.Core.DirectoryImporter;
+using BrariVan.Utility.Common;
+using Xunit;
+
+namespace BrariVan.Business.Administration.Tests
+{
+    /// <summary>
+    /// The test directory of tests/ldap on BRARIVAN_TEST_LDAP_HOST:BRARIVAN_TEST_LDAP_PORT; started
+    /// (and stopped afterwards) when nothing listens there yet.
+    /// </summary>
+    public sealed class TestDirectory : IDisposable
+    {
+        private readonly bool _started;
+
+        public TestDirectory()
+        {
+            Location = new DirectoryLocation();
+            Location.Host = Environment.GetEnvironmentVariable("BRARIVAN_TEST_LDAP_HOST") ?? "127.0.0.1";
+            Location.Port = int.Parse(Environment.GetEnvironmentVariable("BRARIVAN_TEST_LDAP_PORT") ?? "3890");
+            Location.SearchBase = "ou=People,dc=example,dc=com";
+            Location.BindDN = "cn=admin,dc=example,dc=com";
+            Location.Password = "secret";
+            try
+            {
+                new TcpClient(Location.Host, Location.Port).Dispose();
+            }
+            catch (SocketException)
+            {
+                Run("start-ldap");
+                _started = true;
+            }
+        }
+
+        public DirectoryLocation Location { get; private set; }
+
+        private static void Run(string script)
+        {
+            string folder = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(folder, "tests", "ldap", script)))
+            {
+                folder = Path.GetDirectoryName(folder.TrimEnd(Path.DirectorySeparatorChar));
+            }
+            using (Process process = Process.Start(Path.Combine(folder, "tests", "ldap", script)))
+            {
+                process.WaitForExit();
+            }
+        }
+
+        public void Dispose()
+        {
+            if (_started)
+            {
+                Run("stop-ldap");
+            }
+        }
+    }
+
+    public class DirectoryImportTests : IClassFixture<TestDirectory>
+    {
+        private readonly TestDirectory _directory;
+
+        public DirectoryImportTests(TestDirectory directory)
+        {
+            _directory = directory;
+        }
+
+        [Fact]
+        public void SearchFindsThePeopleOfTheDirectory()
+        {
+            using (TestHome home = new TestHome())
+            {
+                DirectoryObjectCollection people = home.Open().SearchForDirectoryObjects(_directory.Location);
+
+                Assert.Equal(new[] { "ada", "alan", "grace" }, people.Select(p => p.GetValue("uid")).OrderBy(u => u));
+                Assert.Equal("Ada Lovelace", people.Find(p => p.GetValue("uid") == "ada").GetValue("cn"));
+            }
+        }
+
+        [Fact]
+        public void SchemaListsTheAttributeNames()
+        {
+            using (TestHome home = new TestHome())
+            {
+                StringList names = home.Open().FetchDirectorySchema(_directory.Location);
+
+                Assert.Contains("uid", names);
+                Assert.Contains("cn", names);
+                Assert.Contains("mail", names);
+            }
+        }
+
+        [Fact]
+        public void UnreachableLocationIsReported()
+        {
+            using (TestHome home = new TestHome())
+            {
+                DirectoryLocation location = new DirectoryLocation();
+                location.Host = "127.0.0.1";
+                location.Port = 1;
+
+                Assert.Throws<LdapException>(() => home.Open().SearchForDirectoryObjects(location));
+            }
+        }
+    }
+}
