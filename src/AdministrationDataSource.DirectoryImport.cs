@@ -4,6 +4,7 @@ using System.Data;
 using System.DirectoryServices.Protocols;
 using System.Net;
 using System.Text.RegularExpressions;
+using BrariVan.Core.Configuration;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.Common;
 using BrariVan.Core.BOM.SystemLog;
@@ -12,6 +13,8 @@ using BrariVan.Core.DataAccess;
 using BrariVan.Core.DirectoryImporter;
 using BrariVan.Core.Search;
 using BrariVan.Utility.Common;
+using BrariVan.Utility.Common.Logging;
+using BrariVan.Utility.Encryption;
 
 namespace BrariVan.Business.Administration
 {
@@ -19,9 +22,79 @@ namespace BrariVan.Business.Administration
     {
         #region File: DirectoryImport.cs
 
+        private const string DirectoryImportSection = "DirectoryImport";
+        private const string DirectoryLocationsParameter = "directoryLocations";
+
+        /// <summary>
+        /// Imports the people of every directory location the component configuration lists (the
+        /// "DirectoryImport" section: its list "directoryLocations" names one subsection per location,
+        /// with the string parameters host, port, searchBase, bindDN and password, encrypted). Each
+        /// person becomes a user, matched on the domain user (the first dc of the entry's name, a
+        /// backslash, its uid); a matched user takes the directory's values, so an unchanged
+        /// directory changes nothing.
+        /// </summary>
+        /// <param name="isRequestedMonitoringCycle">True when someone asked for this run: a location
+        /// that fails is then reported to the caller (its exception). False for the monitor's
+        /// scheduled cycle: the failure is logged as a warning and the other locations are still
+        /// imported. That is all it changes.</param>
         public void ImportDirectoryData(SecurityCredentials credentials, bool isRequestedMonitoringCycle)
         {
-            throw NotYet("directory import");
+            ConfigurationSection importSection = RampComponentConfiguration.GetComponentConfiguration(typeof(Administration).Namespace).GetSubsection(DirectoryImportSection);
+            if (importSection == null)
+            {
+                return;
+            }
+            foreach (string locationName in ((ListConfigurationParameter)importSection.GetParameter(DirectoryLocationsParameter)).Value)
+            {
+                ConfigurationSection locationSection = importSection.GetSubsection(locationName);
+                DirectoryLocation location = new DirectoryLocation();
+                location.Host = locationSection.GetStringParameterValue("host");
+                location.Port = Int32.Parse(locationSection.GetStringParameterValue("port"));
+                location.SearchBase = locationSection.GetStringParameterValue("searchBase");
+                location.BindDN = locationSection.GetStringParameterValue("bindDN");
+                location.Password = ComponentEncryption.DecryptData(locationSection.GetStringParameterValue("password"));
+                try
+                {
+                    DirectoryObjectCollection people = SearchForDirectoryObjects(credentials, location);
+                    WithSession(credentials, session =>
+                    {
+                        ImportDirectoryObjects(credentials, session, people);
+                        return people;
+                    });
+                }
+                catch (LdapException ex)
+                {
+                    if (isRequestedMonitoringCycle)
+                    {
+                        throw;
+                    }
+                    Log.Warn(ex, "Directory import from " + location.Host + ":" + location.Port + " failed.");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Creates a user for each person not known by domain user yet and gives the known ones the
+        /// directory's values.
+        /// </summary>
+        private void ImportDirectoryObjects(SecurityCredentials credentials, DBSession session, DirectoryObjectCollection people)
+        {
+            foreach (DirectoryObject person in people)
+            {
+                string domainUser = Regex.Match(person.DistinguishedName, @"(?i)\bdc=([^,]+)").Groups[1].Value + "\\" + person.GetValue("uid");
+                User user = GetByDomainUser(credentials, session, domainUser) ?? new User();
+                user.DomainUser = domainUser;
+                user.Login = person.GetValue("uid");
+                user.FirstName = person.GetValue("givenName");
+                user.LastName = person.GetValue("sn");
+                user.FullName = person.GetValue("cn");
+                user.EMail = person.GetValue("mail");
+                if (user.Id == 0)
+                {
+                    CreateUser(credentials, session, user);
+                }
+            }
+            session.SaveChanges();
         }
 
         /// <summary>

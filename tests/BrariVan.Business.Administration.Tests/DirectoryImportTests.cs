@@ -4,8 +4,14 @@ using System.DirectoryServices.Protocols;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
+using System.Xml.Linq;
+using BrariVan.Core.BOM.Administration;
+using BrariVan.Core.Configuration;
+using BrariVan.Core.Credential;
+using BrariVan.Core.DataAccess;
 using BrariVan.Core.DirectoryImporter;
 using BrariVan.Utility.Common;
+using BrariVan.Utility.Encryption;
 using Xunit;
 
 namespace BrariVan.Business.Administration.Tests
@@ -95,16 +101,61 @@ namespace BrariVan.Business.Administration.Tests
             }
         }
 
+        /// <summary>
+        /// Lists the location as the one directory location of the component configuration.
+        /// </summary>
+        private static void ConfigureImport(DirectoryLocation location)
+        {
+            string component = typeof(Administration).Namespace;
+            XElement root = RampComponentConfiguration.GetComponentConfiguration(component).ToXml();
+            XElement import = root.Elements("section").Single(s => (string)s.Attribute("name") == "DirectoryImport");
+            import.Element("list").Add(new XElement("item", "test"));
+            import.Add(XElement.Parse(String.Format("<section name='test'><string name='host' value='{0}'/><string name='port' value='{1}'/>"
+                + "<string name='searchBase' value='{2}'/><string name='bindDN' value='{3}'/><string name='password' value='{4}'/></section>",
+                location.Host, location.Port, location.SearchBase, location.BindDN, ComponentEncryption.EncryptData(location.Password))));
+            RampComponentConfiguration.SaveComponentConfiguration(component, ConfigurationSection.FromXml(root, "/"));
+        }
+
         [Fact]
-        public void UnreachableLocationIsReported()
+        public void ImportCreatesUsersOnceAndUpdatesChangedOnes()
         {
             using (TestHome home = new TestHome())
             {
+                Administration admin = home.Open();
+                ConfigureImport(_directory.Location);
+                admin.ImportDirectoryData(true);
+                DBSession session = DBSession.OpenNew(new SecurityCredentials("admin")).Connect();
+                User ada = admin.GetByDomainUser(session, @"example\ada");
+                Assert.Equal(3, admin.GetAllUsers(session).Count);
+                Assert.Equal("Ada Lovelace", ada.FullName);
+                Assert.Equal("ada@example.com", ada.EMail);
+                ada.EMail = "changed@example.com";
+                session.SaveChanges();
+                session.Close();
+
+                admin.ImportDirectoryData(false);
+
+                session = DBSession.OpenNew(new SecurityCredentials("admin")).Connect();
+                Assert.Equal(3, admin.GetAllUsers(session).Count);
+                Assert.Equal("ada@example.com", admin.GetByDomainUser(session, @"example\ada").EMail);
+                session.Close();
+            }
+        }
+
+        [Fact]
+        public void UnreachableLocationIsReportedUnlessScheduled()
+        {
+            using (TestHome home = new TestHome())
+            {
+                Administration admin = home.Open();
                 DirectoryLocation location = new DirectoryLocation();
                 location.Host = "127.0.0.1";
                 location.Port = 1;
+                ConfigureImport(location);
 
-                Assert.Throws<LdapException>(() => home.Open().SearchForDirectoryObjects(location));
+                Assert.Throws<LdapException>(() => admin.SearchForDirectoryObjects(location));
+                Assert.Throws<LdapException>(() => admin.ImportDirectoryData(true));
+                admin.ImportDirectoryData(false);
             }
         }
     }
