@@ -347,7 +347,7 @@ namespace BrariVan.Business.Administration
                     licensing.GetLicense();
                 }
             }
-            catch (InvalidOperationException refusal)
+            catch (LicenseUnavailableException refusal)
             {
                 if (licenseTypeValue == LicenseTypeValue.EndUser)
                 {

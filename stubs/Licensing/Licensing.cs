@@ -1,6 +1,7 @@
 // Stand-in for the product's licence service (not part of this library). No licence is installed
 // on this machine and none can be: every request for the licence is refused.
 using System;
+using BrariVan.Business.Administration;
 using BrariVan.Core.Credential;
 
 namespace BrariVan.Core.Licensing
@@ -26,7 +27,7 @@ namespace BrariVan.Core.Licensing
         /// </summary>
         public License GetLicense()
         {
-            throw new InvalidOperationException("No product licence is installed.");
+            throw new LicenseUnavailableException(AdministrationErrorCode.NoTechnicianLicenseAvailableError, "product");
         }
 
         public void Dispose()

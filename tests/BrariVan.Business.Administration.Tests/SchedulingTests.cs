@@ -162,7 +162,8 @@ namespace BrariVan.Business.Administration.Tests
         {
             SurveyHandler survey = new SurveyHandler("jdoe", Administration.ConfigurationManager.GetTechnicianPreferencesConfiguration("jdoe"));
 
-            Assert.Throws<InvalidOperationException>(() => survey.GetSurveyURL());
+            LicenseUnavailableException refusal = Assert.Throws<LicenseUnavailableException>(() => survey.GetSurveyURL());
+            Assert.Same(AdministrationErrorCode.NoTechnicianLicenseAvailableError, refusal.Code);
         }
 
         [Fact]

@@ -112,7 +112,7 @@ namespace BrariVan.Business.Administration.Tests
             LicenseUnavailableException ex = Assert.Throws<LicenseUnavailableException>(() => _admin.GetTotalLicenseCount(LicenseTypeValue.Named));
             Assert.Same(AdministrationErrorCode.NoTechnicianLicenseAvailableError, ex.Code);
             Assert.Equal("An operation required an available Named license and none was available.", ex.Message);
-            Assert.IsType<InvalidOperationException>(ex.InnerException);
+            Assert.IsType<LicenseUnavailableException>(ex.InnerException);
             ex = Assert.Throws<LicenseUnavailableException>(() => _admin.GetAvailableLicenseCount(LicenseTypeValue.EndUser));
             Assert.Same(AdministrationErrorCode.NoEndUserLicenseAvailableError, ex.Code);
             Assert.Equal(1, _admin.GetAllocatedLicenseCount(LicenseTypeValue.Named));

@@ -109,7 +109,7 @@ namespace BrariVan.Business.Administration.Tests
 
             LicenseUnavailableException ex = Assert.Throws<LicenseUnavailableException>(() => _admin.AllocateSelfServiceLicense(_session, user, true));
             Assert.Same(AdministrationErrorCode.NoEndUserLicenseAvailableError, ex.Code);
-            Assert.IsType<InvalidOperationException>(ex.InnerException);
+            Assert.IsType<LicenseUnavailableException>(ex.InnerException);
             Assert.False(user.SelfServiceAuthorized);
             Assert.False(_admin.GetUser(Fresh(), user.Id).SelfServiceAuthorized);
 
