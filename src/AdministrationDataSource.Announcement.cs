@@ -1,10 +1,12 @@
 using System;
 using System.Collections;
 using System.Data;
+using BrariVan.Core.BOM;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.Common;
 using BrariVan.Core.BOM.SystemLog;
 using BrariVan.Core.Credential;
+using BrariVan.Core.DAO;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.DirectoryImporter;
 using BrariVan.Core.Search;
@@ -18,32 +20,32 @@ namespace BrariVan.Business.Administration
 
         public object CreateAnnouncement(SecurityCredentials credentials, DBSession session, Announcement o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return Insert(session, o);
         }
 
         public void DeleteAnnouncement(SecurityCredentials credentials, DBSession session, Announcement o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Remove(session, o);
         }
 
         public AnnouncementCollection GetAllAnnouncements(SecurityCredentials credentials, DBSession session)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<Announcement>.Instance().GetAll(session).Into(new AnnouncementCollection());
         }
 
         public AnnouncementCollection GetAllSelfServiceAnnouncements(SecurityCredentials credentials, DBSession session)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<Announcement>.Instance().Find(session, "IsSelfService = 1").Into(new AnnouncementCollection());
         }
 
         public void PersistAnnouncement(SecurityCredentials credentials, DBSession session, Announcement o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Save(session, o);
         }
 
         public Announcement GetAnnouncement(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<Announcement>.Instance().Get(session, id);
         }
 
         #endregion

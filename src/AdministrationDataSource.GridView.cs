@@ -1,10 +1,12 @@
 using System;
 using System.Collections;
 using System.Data;
+using BrariVan.Core.BOM;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.Common;
 using BrariVan.Core.BOM.SystemLog;
 using BrariVan.Core.Credential;
+using BrariVan.Core.DAO;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.DirectoryImporter;
 using BrariVan.Core.Search;
@@ -18,17 +20,20 @@ namespace BrariVan.Business.Administration
 
         public GridViewCollection FindGridViews(SecurityCredentials credentials, DBSession session, string gridKey, string type, System.Nullable<int> technicianId)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            // A view with no technician is shared. A technician id selects that technician's views and the
+            // shared ones; a null technician id selects every view of the grid and type, whoever owns it.
+            return DataAccessObject<GridView>.Instance().Find(session, "GridKey = @p0 AND Type = @p1 AND (@p2 IS NULL OR TechnicianId IS NULL OR TechnicianId = @p2)", gridKey, type, technicianId).Into(new GridViewCollection());
         }
 
         public void DeleteGridView(SecurityCredentials credentials, DBSession session, GridView o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Remove(session, o);
         }
 
         public GridView CreateAndLoadGridView(SecurityCredentials credentials, DBSession session, GridView o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Save(session, o);
+            return DataAccessObject<GridView>.Instance().Get(session, o.Id);
         }
 
         #endregion

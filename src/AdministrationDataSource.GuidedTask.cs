@@ -5,6 +5,7 @@ using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.Common;
 using BrariVan.Core.BOM.SystemLog;
 using BrariVan.Core.Credential;
+using BrariVan.Core.DAO;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.DirectoryImporter;
 using BrariVan.Core.Search;
@@ -18,7 +19,23 @@ namespace BrariVan.Business.Administration
 
         public void ResetGuidedTaskProgressForTechnician(SecurityCredentials credentials, SecurityCredentials clientCredentials, int technicianIdToReset)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            // The caller's session: the reset is done for the client who asked for it.
+            DBSession session = DBSession.OpenNew(clientCredentials);
+            try
+            {
+                using (session.Connect())
+                {
+                    foreach (GuidedTaskLog log in DataAccessObject<GuidedTaskLog>.Instance().Find(session, "TechnicianId = @p0 AND IsReset = 0", technicianIdToReset))
+                    {
+                        log.IsReset = true;
+                    }
+                    session.SaveChanges();
+                }
+            }
+            finally
+            {
+                session.Close();
+            }
         }
 
         #endregion

@@ -1,10 +1,13 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Linq;
+using BrariVan.Core.BOM;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.Common;
 using BrariVan.Core.BOM.SystemLog;
 using BrariVan.Core.Credential;
+using BrariVan.Core.DAO;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.DirectoryImporter;
 using BrariVan.Core.Search;
@@ -18,52 +21,52 @@ namespace BrariVan.Business.Administration
 
         public object CreateNetwork(SecurityCredentials credentials, DBSession session, Network o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return Insert(session, o);
         }
 
         public void UpdateNetwork(SecurityCredentials credentials, DBSession session, Network o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Save(session, o);
         }
 
         public void DeleteNetwork(SecurityCredentials credentials, DBSession session, Network o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Remove(session, o);
         }
 
         public Network GetNetwork(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<Network>.Instance().Get(session, id);
         }
 
         public NetworkInfo GetNetworkInfo(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return GetInfo<Network, NetworkInfo>(session, id);
         }
 
         public Network GetNetwork(SecurityCredentials credentials, DBSession session, string name)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return FindByName<Network>(session, name).FirstOrDefault();
         }
 
         public NetworkInfoCollection GetAllNetworkInfos(SecurityCredentials credentials, DBSession session)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<Network>.Instance().GetAllInfos<NetworkInfo>(session).Into(new NetworkInfoCollection());
         }
 
         public Network Convert(SecurityCredentials credentials, DBSession session, NetworkInfo info)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<Network>.Instance().Get(session, info.Id);
         }
 
         public void PersistNetwork(SecurityCredentials credentials, DBSession session, Network o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Save(session, o);
         }
 
         public NetworkCollection FindNetworksByName(SecurityCredentials credentials, DBSession session, string networkName)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return FindByName<Network>(session, networkName).Into(new NetworkCollection());
         }
 
         #endregion

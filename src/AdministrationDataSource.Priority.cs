@@ -1,10 +1,12 @@
 using System;
 using System.Collections;
 using System.Data;
+using BrariVan.Core.BOM;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.Common;
 using BrariVan.Core.BOM.SystemLog;
 using BrariVan.Core.Credential;
+using BrariVan.Core.DAO;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.DirectoryImporter;
 using BrariVan.Core.Search;
@@ -18,37 +20,37 @@ namespace BrariVan.Business.Administration
 
         public PriorityInfoCollection GetAllPriorityInfos(SecurityCredentials credentials, DBSession session)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<Priority>.Instance().GetAllInfos<PriorityInfo>(session).Into(new PriorityInfoCollection());
         }
 
         public PriorityInfo GetPriorityInfo(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return GetInfo<Priority, PriorityInfo>(session, id);
         }
 
         public Priority Convert(SecurityCredentials credentials, DBSession session, PriorityInfo info)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<Priority>.Instance().Get(session, info.Id);
         }
 
         public void PersistPriority(SecurityCredentials credentials, DBSession session, Priority o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Save(session, o);
         }
 
         public PriorityCollection FindPrioritiesByName(SecurityCredentials credentials, DBSession session, string priorityName)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return FindByName<Priority>(session, priorityName).Into(new PriorityCollection());
         }
 
         public Priority GetPriority(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<Priority>.Instance().Get(session, id);
         }
 
         public void DeletePriority(SecurityCredentials credentials, DBSession session, Priority o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Remove(session, o);
         }
 
         #endregion

@@ -5,6 +5,7 @@ using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.Common;
 using BrariVan.Core.BOM.SystemLog;
 using BrariVan.Core.Credential;
+using BrariVan.Core.DAO;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.DirectoryImporter;
 using BrariVan.Core.Search;
@@ -18,7 +19,7 @@ namespace BrariVan.Business.Administration
 
         public SystemLogMessage GetSystemLogMessage(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<SystemLogMessage>.Instance().Get(session, id);
         }
 
         #endregion

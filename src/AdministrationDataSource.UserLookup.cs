@@ -1,10 +1,14 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using BrariVan.Core.BOM;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.Common;
 using BrariVan.Core.BOM.SystemLog;
 using BrariVan.Core.Credential;
+using BrariVan.Core.DAO;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.DirectoryImporter;
 using BrariVan.Core.Search;
@@ -18,37 +22,37 @@ namespace BrariVan.Business.Administration
 
         public UserLookup1InfoCollection GetAllUserLookup1Infos(SecurityCredentials credentials, DBSession session)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<UserLookup1>.Instance().GetAllInfos<UserLookup1Info>(session).Into(new UserLookup1InfoCollection());
         }
 
         public UserLookup1Info GetUserLookup1Info(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return GetInfo<UserLookup1, UserLookup1Info>(session, id);
         }
 
         public UserLookup1 Convert(SecurityCredentials credentials, DBSession session, UserLookup1Info info)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<UserLookup1>.Instance().Get(session, info.Id);
         }
 
         public void PersistUserLookup1(SecurityCredentials credentials, DBSession session, UserLookup1 o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Save(session, o);
         }
 
         public UserLookup1 GetUserLookup1(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<UserLookup1>.Instance().Get(session, id);
         }
 
         public void DeleteUserLookup1(SecurityCredentials credentials, DBSession session, UserLookup1 o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Remove(session, o);
         }
 
         public UserLookup1Collection FindUserLookup1ByName(SecurityCredentials credentials, DBSession session, string udfName)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return FindByName<UserLookup1>(session, udfName).Into(new UserLookup1Collection());
         }
 
         #endregion
@@ -57,37 +61,37 @@ namespace BrariVan.Business.Administration
 
         public UserLookup2InfoCollection GetAllUserLookup2Infos(SecurityCredentials credentials, DBSession session)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<UserLookup2>.Instance().GetAllInfos<UserLookup2Info>(session).Into(new UserLookup2InfoCollection());
         }
 
         public UserLookup2Info GetUserLookup2Info(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return GetInfo<UserLookup2, UserLookup2Info>(session, id);
         }
 
         public UserLookup2 Convert(SecurityCredentials credentials, DBSession session, UserLookup2Info info)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<UserLookup2>.Instance().Get(session, info.Id);
         }
 
         public void PersistUserLookup2(SecurityCredentials credentials, DBSession session, UserLookup2 o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Save(session, o);
         }
 
         public UserLookup2 GetUserLookup2(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<UserLookup2>.Instance().Get(session, id);
         }
 
         public void DeleteUserLookup2(SecurityCredentials credentials, DBSession session, UserLookup2 o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Remove(session, o);
         }
 
         public UserLookup2Collection FindUserLookup2ByName(SecurityCredentials credentials, DBSession session, string udfName)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return FindByName<UserLookup2>(session, udfName).Into(new UserLookup2Collection());
         }
 
         #endregion
@@ -96,37 +100,37 @@ namespace BrariVan.Business.Administration
 
         public UserLookup3InfoCollection GetAllUserLookup3Infos(SecurityCredentials credentials, DBSession session)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<UserLookup3>.Instance().GetAllInfos<UserLookup3Info>(session).Into(new UserLookup3InfoCollection());
         }
 
         public UserLookup3Info GetUserLookup3Info(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return GetInfo<UserLookup3, UserLookup3Info>(session, id);
         }
 
         public UserLookup3 Convert(SecurityCredentials credentials, DBSession session, UserLookup3Info info)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<UserLookup3>.Instance().Get(session, info.Id);
         }
 
         public void PersistUserLookup3(SecurityCredentials credentials, DBSession session, UserLookup3 o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Save(session, o);
         }
 
         public UserLookup3 GetUserLookup3(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<UserLookup3>.Instance().Get(session, id);
         }
 
         public void DeleteUserLookup3(SecurityCredentials credentials, DBSession session, UserLookup3 o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Remove(session, o);
         }
 
         public UserLookup3Collection FindUserLookup3ByName(SecurityCredentials credentials, DBSession session, string udfName)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return FindByName<UserLookup3>(session, udfName).Into(new UserLookup3Collection());
         }
 
         #endregion
@@ -135,37 +139,37 @@ namespace BrariVan.Business.Administration
 
         public UserLookup4InfoCollection GetAllUserLookup4Infos(SecurityCredentials credentials, DBSession session)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<UserLookup4>.Instance().GetAllInfos<UserLookup4Info>(session).Into(new UserLookup4InfoCollection());
         }
 
         public UserLookup4Info GetUserLookup4Info(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return GetInfo<UserLookup4, UserLookup4Info>(session, id);
         }
 
         public UserLookup4 Convert(SecurityCredentials credentials, DBSession session, UserLookup4Info info)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<UserLookup4>.Instance().Get(session, info.Id);
         }
 
         public void PersistUserLookup4(SecurityCredentials credentials, DBSession session, UserLookup4 o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Save(session, o);
         }
 
         public UserLookup4 GetUserLookup4(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<UserLookup4>.Instance().Get(session, id);
         }
 
         public void DeleteUserLookup4(SecurityCredentials credentials, DBSession session, UserLookup4 o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Remove(session, o);
         }
 
         public UserLookup4Collection FindUserLookup4ByName(SecurityCredentials credentials, DBSession session, string udfName)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return FindByName<UserLookup4>(session, udfName).Into(new UserLookup4Collection());
         }
 
         #endregion
@@ -174,37 +178,37 @@ namespace BrariVan.Business.Administration
 
         public UserLookup5InfoCollection GetAllUserLookup5Infos(SecurityCredentials credentials, DBSession session)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<UserLookup5>.Instance().GetAllInfos<UserLookup5Info>(session).Into(new UserLookup5InfoCollection());
         }
 
         public UserLookup5Info GetUserLookup5Info(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return GetInfo<UserLookup5, UserLookup5Info>(session, id);
         }
 
         public UserLookup5 Convert(SecurityCredentials credentials, DBSession session, UserLookup5Info info)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<UserLookup5>.Instance().Get(session, info.Id);
         }
 
         public void PersistUserLookup5(SecurityCredentials credentials, DBSession session, UserLookup5 o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Save(session, o);
         }
 
         public UserLookup5 GetUserLookup5(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<UserLookup5>.Instance().Get(session, id);
         }
 
         public void DeleteUserLookup5(SecurityCredentials credentials, DBSession session, UserLookup5 o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Remove(session, o);
         }
 
         public UserLookup5Collection FindUserLookup5ByName(SecurityCredentials credentials, DBSession session, string udfName)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return FindByName<UserLookup5>(session, udfName).Into(new UserLookup5Collection());
         }
 
         #endregion
@@ -213,37 +217,37 @@ namespace BrariVan.Business.Administration
 
         public UserLookup6InfoCollection GetAllUserLookup6Infos(SecurityCredentials credentials, DBSession session)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<UserLookup6>.Instance().GetAllInfos<UserLookup6Info>(session).Into(new UserLookup6InfoCollection());
         }
 
         public UserLookup6Info GetUserLookup6Info(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return GetInfo<UserLookup6, UserLookup6Info>(session, id);
         }
 
         public UserLookup6 Convert(SecurityCredentials credentials, DBSession session, UserLookup6Info info)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<UserLookup6>.Instance().Get(session, info.Id);
         }
 
         public void PersistUserLookup6(SecurityCredentials credentials, DBSession session, UserLookup6 o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Save(session, o);
         }
 
         public UserLookup6 GetUserLookup6(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<UserLookup6>.Instance().Get(session, id);
         }
 
         public void DeleteUserLookup6(SecurityCredentials credentials, DBSession session, UserLookup6 o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Remove(session, o);
         }
 
         public UserLookup6Collection FindUserLookup6ByName(SecurityCredentials credentials, DBSession session, string udfName)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return FindByName<UserLookup6>(session, udfName).Into(new UserLookup6Collection());
         }
 
         #endregion
@@ -252,37 +256,37 @@ namespace BrariVan.Business.Administration
 
         public UserLookup7InfoCollection GetAllUserLookup7Infos(SecurityCredentials credentials, DBSession session)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<UserLookup7>.Instance().GetAllInfos<UserLookup7Info>(session).Into(new UserLookup7InfoCollection());
         }
 
         public UserLookup7Info GetUserLookup7Info(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return GetInfo<UserLookup7, UserLookup7Info>(session, id);
         }
 
         public UserLookup7 Convert(SecurityCredentials credentials, DBSession session, UserLookup7Info info)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<UserLookup7>.Instance().Get(session, info.Id);
         }
 
         public void PersistUserLookup7(SecurityCredentials credentials, DBSession session, UserLookup7 o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Save(session, o);
         }
 
         public UserLookup7 GetUserLookup7(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<UserLookup7>.Instance().Get(session, id);
         }
 
         public void DeleteUserLookup7(SecurityCredentials credentials, DBSession session, UserLookup7 o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Remove(session, o);
         }
 
         public UserLookup7Collection FindUserLookup7ByName(SecurityCredentials credentials, DBSession session, string udfName)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return FindByName<UserLookup7>(session, udfName).Into(new UserLookup7Collection());
         }
 
         #endregion
@@ -291,37 +295,87 @@ namespace BrariVan.Business.Administration
 
         public UserLookup8InfoCollection GetAllUserLookup8Infos(SecurityCredentials credentials, DBSession session)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<UserLookup8>.Instance().GetAllInfos<UserLookup8Info>(session).Into(new UserLookup8InfoCollection());
         }
 
         public UserLookup8Info GetUserLookup8Info(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return GetInfo<UserLookup8, UserLookup8Info>(session, id);
         }
 
         public UserLookup8 Convert(SecurityCredentials credentials, DBSession session, UserLookup8Info info)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<UserLookup8>.Instance().Get(session, info.Id);
         }
 
         public void PersistUserLookup8(SecurityCredentials credentials, DBSession session, UserLookup8 o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Save(session, o);
         }
 
         public UserLookup8 GetUserLookup8(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<UserLookup8>.Instance().Get(session, id);
         }
 
         public void DeleteUserLookup8(SecurityCredentials credentials, DBSession session, UserLookup8 o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Remove(session, o);
         }
 
         public UserLookup8Collection FindUserLookup8ByName(SecurityCredentials credentials, DBSession session, string udfName)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return FindByName<UserLookup8>(session, udfName).Into(new UserLookup8Collection());
+        }
+
+        #endregion
+
+        #region Look-up helpers
+
+        // The shared path of the look-up lists, policies, announcements, views and logs. Every write
+        // is saved on the caller's session at once, so a new object has its key when the call returns.
+
+        /// <summary>
+        /// Saves the object now: inserted when new, else updated.
+        /// </summary>
+        private static void Save<T>(DBSession session, T o) where T : BusinessObject
+        {
+            DataAccessObject<T>.Instance().Persist(session, o);
+            session.SaveChanges();
+        }
+
+        /// <summary>
+        /// Inserts the object now and returns its new key.
+        /// </summary>
+        private static object Insert<T>(DBSession session, T o) where T : BusinessObject
+        {
+            Save(session, o);
+            return o.Id;
+        }
+
+        /// <summary>
+        /// Deletes the object now.
+        /// </summary>
+        private static void Remove<T>(DBSession session, T o) where T : BusinessObject
+        {
+            DataAccessObject<T>.Instance().Delete(session, o);
+            session.SaveChanges();
+        }
+
+        /// <summary>
+        /// Gets the light view of the object with that key, or null.
+        /// </summary>
+        private static TInfo GetInfo<T, TInfo>(DBSession session, object id) where T : BusinessObject where TInfo : BusinessObjectInfo
+        {
+            return DataAccessObject<T>.Instance().FindInfos<TInfo>(session, "Id = @p0", System.Convert.ToInt32(id)).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Gets the objects with that name, compared without case.
+        /// </summary>
+        private static List<T> FindByName<T>(DBSession session, string name) where T : NamedBusinessObject
+        {
+            return DataAccessObject<T>.Instance().FindBy(session, "Name", name);
         }
 
         #endregion

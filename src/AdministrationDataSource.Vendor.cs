@@ -1,10 +1,13 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Linq;
+using BrariVan.Core.BOM;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.Common;
 using BrariVan.Core.BOM.SystemLog;
 using BrariVan.Core.Credential;
+using BrariVan.Core.DAO;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.DirectoryImporter;
 using BrariVan.Core.Search;
@@ -18,52 +21,52 @@ namespace BrariVan.Business.Administration
 
         public object CreateVendor(SecurityCredentials credentials, DBSession session, Vendor o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return Insert(session, o);
         }
 
         public void PersistVendor(SecurityCredentials credentials, DBSession session, Vendor o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Save(session, o);
         }
 
         public void UpdateVendor(SecurityCredentials credentials, DBSession session, Vendor o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Save(session, o);
         }
 
         public void DeleteVendor(SecurityCredentials credentials, DBSession session, Vendor o)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            Remove(session, o);
         }
 
         public Vendor GetVendor(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<Vendor>.Instance().Get(session, id);
         }
 
         public VendorInfo GetVendorInfo(SecurityCredentials credentials, DBSession session, object id)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return GetInfo<Vendor, VendorInfo>(session, id);
         }
 
         public VendorCollection FindVendorsByName(SecurityCredentials credentials, DBSession session, string vendorName)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return FindByName<Vendor>(session, vendorName).Into(new VendorCollection());
         }
 
         public Vendor GetVendor(SecurityCredentials credentials, DBSession session, string name)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return FindByName<Vendor>(session, name).FirstOrDefault();
         }
 
         public VendorInfoCollection GetAllVendorInfos(SecurityCredentials credentials, DBSession session)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<Vendor>.Instance().GetAllInfos<VendorInfo>(session).Into(new VendorInfoCollection());
         }
 
         public Vendor Convert(SecurityCredentials credentials, DBSession session, VendorInfo info)
         {
-            throw NotYet("look-up lists, policies, announcements, views and logs");
+            return DataAccessObject<Vendor>.Instance().Get(session, info.Id);
         }
 
         #endregion

@@ -4,4 +4,3 @@ namespace BrariVan.Core.Configuration { }
 namespace BrariVan.Core.Security { }
 namespace BrariVan.Core.SystemNotification { }
 namespace BrariVan.Core.Localization { }
-namespace BrariVan.Core.BOM.ChangeManagement { }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using BrariVan.Core.BOM;
+using BrariVan.Core.BOM.Common;
 
 namespace BrariVan.Core.BOM.Administration
 {
@@ -10,6 +11,35 @@ namespace BrariVan.Core.BOM.Administration
     [Serializable]
     public class Policy : NamedBusinessObject
     {
+        private bool _isDefault;
+        private bool _isPublic;
+        private readonly IdCollection _reviewerIds = new IdCollection();
+
+        /// <summary>
+        /// Gets or sets whether this is the policy that applies when none is chosen.
+        /// </summary>
+        public bool IsDefault
+        {
+            get { return _isDefault; }
+            set { SetValue(ref _isDefault, value); }
+        }
+
+        /// <summary>
+        /// Gets or sets whether every technician may choose the policy.
+        /// </summary>
+        public bool IsPublic
+        {
+            get { return _isPublic; }
+            set { SetValue(ref _isPublic, value); }
+        }
+
+        /// <summary>
+        /// Gets the ids of the users who review under this policy; saved with the policy.
+        /// </summary>
+        public IdCollection ReviewerIds
+        {
+            get { return _reviewerIds; }
+        }
     }
 
     /// <summary>
