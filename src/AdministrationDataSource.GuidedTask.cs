@@ -19,23 +19,16 @@ namespace BrariVan.Business.Administration
 
         public void ResetGuidedTaskProgressForTechnician(SecurityCredentials credentials, SecurityCredentials clientCredentials, int technicianIdToReset)
         {
-            // The caller's session: the reset is done for the client who asked for it.
-            DBSession session = DBSession.OpenNew(clientCredentials);
-            try
+            // The session is opened with the client's credentials, the second ones.
+            WithSession(clientCredentials, session =>
             {
-                using (session.Connect())
+                foreach (GuidedTaskLog log in DataAccessObject<GuidedTaskLog>.Instance().Find(session, "TechnicianId = @p0 AND IsReset = 0", technicianIdToReset))
                 {
-                    foreach (GuidedTaskLog log in DataAccessObject<GuidedTaskLog>.Instance().Find(session, "TechnicianId = @p0 AND IsReset = 0", technicianIdToReset))
-                    {
-                        log.IsReset = true;
-                    }
-                    session.SaveChanges();
+                    log.IsReset = true;
                 }
-            }
-            finally
-            {
-                session.Close();
-            }
+                session.SaveChanges();
+                return true;
+            });
         }
 
         #endregion

@@ -40,6 +40,7 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public void DeleteUser(SecurityCredentials credentials, DBSession session, User user)
         {
+            RefuseIfPolicyReviewer(session, user.Id);
             UserDAO.Instance().Delete(session, user);
             session.SaveChanges();
         }

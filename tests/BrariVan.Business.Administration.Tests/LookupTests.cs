@@ -61,15 +61,16 @@ namespace BrariVan.Business.Administration.Tests
         }
 
         [Fact]
-        public void PoliciesHaveADefaultAndPublicOnes()
+        public void PoliciesHaveADefaultAndPublicOnesAndKeepTheirReviewers()
         {
-            object standard = _admin.CreatePolicy(_session, NewPolicy("Standard", true, true, 7, 8));
+            User alice = NewUser("alice");
+            object standard = _admin.CreatePolicy(_session, NewPolicy("Standard", true, true, alice.Id, 8));
             _admin.CreatePolicy(_session, NewPolicy("Urgent", false, true));
             _admin.PersistPolicy(_session, NewPolicy("Internal", false, false, 9));
 
             DBSession other = NewSession();
             Assert.Equal(standard, _admin.GetDefaultPolicy(other).Id);
-            Assert.Equal(new[] { 7, 8 }, _admin.GetDefaultPolicy(other).ReviewerIds);
+            Assert.Equal(new[] { alice.Id, 8 }, _admin.GetDefaultPolicy(other).ReviewerIds);
             Assert.Equal("Standard", _admin.GetDefaultPolicyInfo(other).Name);
             Assert.Equal(new[] { "Standard", "Urgent" }, _admin.GetAllPublicPolicies(other).Select(p => p.Name));
             Assert.Equal(new[] { "Standard", "Urgent" }, _admin.GetAllPublicPolicyInfos(other).Select(p => p.Name));
@@ -80,6 +81,9 @@ namespace BrariVan.Business.Administration.Tests
             Assert.Equal("Internal", _admin.GetPolicyInfo(other, (object)info.Id).Name);
             Assert.Equal("Urgent", _admin.GetPolicy(other, "URGENT").Name);
             Assert.Single(_admin.FindPolicyInfosByName(other, "urgent"));
+
+            AdministrationException refused = Assert.Throws<AdministrationException>(() => _admin.DeleteUser(other, alice));
+            Assert.Same(AdministrationErrorCode.UserBelongsToChangeManagementPolicyError, refused.Code);
         }
 
         [Fact]
@@ -186,15 +190,19 @@ namespace BrariVan.Business.Administration.Tests
         [Fact]
         public void ReviewersAreReplacedOnUpdateAndGoWithThePolicy()
         {
-            Policy policy = NewPolicy("Standard", true, true, 7, 8);
+            User alice = NewUser("alice");
+            User bob = NewUser("bob");
+            Policy policy = NewPolicy("Standard", true, true, alice.Id, bob.Id);
             _admin.CreatePolicy(_session, policy);
-            policy.ReviewerIds.Remove(7);
-            policy.ReviewerIds.Add(9);
+            policy.ReviewerIds.Remove(alice.Id);
             _admin.UpdatePolicy(_session, policy);
-            Assert.Equal(new[] { 8, 9 }, _admin.GetPolicy(NewSession(), (object)policy.Id).ReviewerIds);
+            Assert.Equal(new[] { bob.Id }, _admin.GetPolicy(NewSession(), (object)policy.Id).ReviewerIds);
+            _admin.DeleteUser(_session, alice);
+            Assert.Throws<AdministrationException>(() => _admin.DeleteUser(_session, bob));
 
             _admin.DeletePolicy(_session, policy);
-            Assert.Equal(0, DataAccessObject<BrariVan.Core.BOM.ChangeManagement.PolicyReviewer>.Instance().Count(_session, "1 = 1"));
+            _admin.DeleteUser(_session, bob);
+            Assert.Null(_admin.GetPolicy(NewSession(), (object)policy.Id));
         }
 
         [Fact]
@@ -230,6 +238,14 @@ namespace BrariVan.Business.Administration.Tests
         private static DBSession NewSession()
         {
             return DBSession.OpenNew(new SecurityCredentials("admin")).Connect();
+        }
+
+        private User NewUser(string login)
+        {
+            User user = new User();
+            user.Login = login;
+            _admin.CreateUser(_session, user);
+            return user;
         }
 
         private static Policy NewPolicy(string name, bool isDefault, bool isPublic, params int[] reviewerIds)
