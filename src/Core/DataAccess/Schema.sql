@@ -30,6 +30,9 @@ CREATE TABLE DepartmentNumber (Id INTEGER PRIMARY KEY AUTOINCREMENT, Number TEXT
 CREATE TABLE Department (Id INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT, DepartmentNumberId INTEGER);
 CREATE TABLE Location (Id INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT);
 
+-- Search, file attachments and the preview report
+CREATE TABLE Attachment (Id INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT, OwnerTypeId INTEGER NOT NULL, OwnerId INTEGER NOT NULL);
+
 -- Look-up lists, change-management policies, announcements, grid views, guided task logs and the system log
 CREATE TABLE Priority (Id INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT);
 CREATE TABLE UserLookup1 (Id INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT);
