@@ -35,7 +35,7 @@ namespace BrariVan.Business.Administration
 
         public Department GetDepartment(SecurityCredentials credentials, DBSession session, string departmentName)
         {
-            Department department = DataAccessObject<Department>.Instance().FindBy(session, "Name", departmentName).FirstOrDefault();
+            Department department = FindByName<Department>(session, departmentName).FirstOrDefault();
             if (department == null)
             {
                 throw new AdministrationException(AdministrationErrorCode.NoDepartmentWithThatNameExists, departmentName);
@@ -86,25 +86,22 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public bool IsDuplicateDepartment(SecurityCredentials credentials, string name, int departmentId)
         {
-            return WithSession(credentials, session => DataAccessObject<Department>.Instance().Count(session, "Name = @p0 COLLATE NOCASE AND Id <> @p1", name, departmentId) > 0);
+            return IsDuplicate<Department>(credentials, "Name", name, departmentId);
         }
 
         public object CreateDepartment(SecurityCredentials credentials, DBSession session, Department o)
         {
-            PersistDepartment(credentials, session, o);
-            return o.Id;
+            return Insert(session, o);
         }
 
         public void UpdateDepartment(SecurityCredentials credentials, DBSession session, Department o)
         {
-            DataAccessObject<Department>.Instance().Update(session, o);
-            session.SaveChanges();
+            Save(session, o);
         }
 
         public void DeleteDepartment(SecurityCredentials credentials, DBSession session, Department o)
         {
-            DataAccessObject<Department>.Instance().Delete(session, o);
-            session.SaveChanges();
+            Remove(session, o);
         }
 
         public Department GetDepartment(SecurityCredentials credentials, DBSession session, object id)
@@ -114,7 +111,7 @@ namespace BrariVan.Business.Administration
 
         public DepartmentInfo GetDepartmentInfo(SecurityCredentials credentials, DBSession session, object id)
         {
-            return DataAccessObject<Department>.Instance().FindInfos<DepartmentInfo>(session, "Id = @p0", System.Convert.ToInt32(id)).FirstOrDefault();
+            return GetInfo<Department, DepartmentInfo>(session, id);
         }
 
         public DepartmentInfoCollection GetAllDepartmentInfos(SecurityCredentials credentials, DBSession session)
@@ -129,13 +126,12 @@ namespace BrariVan.Business.Administration
 
         public void PersistDepartment(SecurityCredentials credentials, DBSession session, Department o)
         {
-            DataAccessObject<Department>.Instance().Persist(session, o);
-            session.SaveChanges();
+            Save(session, o);
         }
 
         public DepartmentCollection FindDepartmentsByName(SecurityCredentials credentials, DBSession session, string name)
         {
-            return DataAccessObject<Department>.Instance().FindBy(session, "Name", name).Into(new DepartmentCollection());
+            return FindByName<Department>(session, name).Into(new DepartmentCollection());
         }
 
         #endregion

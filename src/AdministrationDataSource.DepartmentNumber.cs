@@ -21,20 +21,17 @@ namespace BrariVan.Business.Administration
 
         public object CreateDepartmentNumber(SecurityCredentials credentials, DBSession session, DepartmentNumber o)
         {
-            PersistDepartmentNumber(credentials, session, o);
-            return o.Id;
+            return Insert(session, o);
         }
 
         public void UpdateDepartmentNumber(SecurityCredentials credentials, DBSession session, DepartmentNumber o)
         {
-            DataAccessObject<DepartmentNumber>.Instance().Update(session, o);
-            session.SaveChanges();
+            Save(session, o);
         }
 
         public void DeleteDepartmentNumber(SecurityCredentials credentials, DBSession session, DepartmentNumber o)
         {
-            DataAccessObject<DepartmentNumber>.Instance().Delete(session, o);
-            session.SaveChanges();
+            Remove(session, o);
         }
 
         public DepartmentNumber GetDepartmentNumber(SecurityCredentials credentials, DBSession session, object id)
@@ -44,7 +41,7 @@ namespace BrariVan.Business.Administration
 
         public DepartmentNumberInfo GetDepartmentNumberInfo(SecurityCredentials credentials, DBSession session, object id)
         {
-            return DataAccessObject<DepartmentNumber>.Instance().FindInfos<DepartmentNumberInfo>(session, "Id = @p0", System.Convert.ToInt32(id)).FirstOrDefault();
+            return GetInfo<DepartmentNumber, DepartmentNumberInfo>(session, id);
         }
 
         public DepartmentNumber GetDepartmentNumber(SecurityCredentials credentials, DBSession session, string number)
@@ -64,8 +61,7 @@ namespace BrariVan.Business.Administration
 
         public void PersistDepartmentNumber(SecurityCredentials credentials, DBSession session, DepartmentNumber o)
         {
-            DataAccessObject<DepartmentNumber>.Instance().Persist(session, o);
-            session.SaveChanges();
+            Save(session, o);
         }
 
         public DepartmentNumberInfoCollection GetAllDepartmentNumberInfos(SecurityCredentials credentials, DBSession session)

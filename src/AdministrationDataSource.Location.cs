@@ -26,25 +26,22 @@ namespace BrariVan.Business.Administration
 
         public bool IsDuplicateLocation(SecurityCredentials credentials, string name, int locationId)
         {
-            return WithSession(credentials, session => DataAccessObject<Location>.Instance().Count(session, "Name = @p0 COLLATE NOCASE AND Id <> @p1", name, locationId) > 0);
+            return IsDuplicate<Location>(credentials, "Name", name, locationId);
         }
 
         public object CreateLocation(SecurityCredentials credentials, DBSession session, Location o)
         {
-            PersistLocation(credentials, session, o);
-            return o.Id;
+            return Insert(session, o);
         }
 
         public void UpdateLocation(SecurityCredentials credentials, DBSession session, Location o)
         {
-            DataAccessObject<Location>.Instance().Update(session, o);
-            session.SaveChanges();
+            Save(session, o);
         }
 
         public void DeleteLocation(SecurityCredentials credentials, DBSession session, Location o)
         {
-            DataAccessObject<Location>.Instance().Delete(session, o);
-            session.SaveChanges();
+            Remove(session, o);
         }
 
         public Location GetLocation(SecurityCredentials credentials, DBSession session, object id)
@@ -54,7 +51,7 @@ namespace BrariVan.Business.Administration
 
         public LocationInfo GetLocationInfo(SecurityCredentials credentials, DBSession session, object id)
         {
-            return DataAccessObject<Location>.Instance().FindInfos<LocationInfo>(session, "Id = @p0", System.Convert.ToInt32(id)).FirstOrDefault();
+            return GetInfo<Location, LocationInfo>(session, id);
         }
 
         public Location GetLocation(SecurityCredentials credentials, DBSession session, string name)
@@ -79,13 +76,12 @@ namespace BrariVan.Business.Administration
 
         public void PersistLocation(SecurityCredentials credentials, DBSession session, Location o)
         {
-            DataAccessObject<Location>.Instance().Persist(session, o);
-            session.SaveChanges();
+            Save(session, o);
         }
 
         public LocationCollection FindLocationsByName(SecurityCredentials credentials, DBSession session, string locationName)
         {
-            return DataAccessObject<Location>.Instance().FindBy(session, "Name", locationName).Into(new LocationCollection());
+            return FindByName<Location>(session, locationName).Into(new LocationCollection());
         }
 
         #endregion

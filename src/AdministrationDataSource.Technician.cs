@@ -187,8 +187,7 @@ namespace BrariVan.Business.Administration
                 throw new LicenseUnavailableException(AdministrationErrorCode.NoTechnicianLicenseAvailableError, licenseTypeValue.ToString());
             }
             technician.LicenseType = licenseTypeValue;
-            TechnicianDAO.Instance().Persist(session, technician);
-            session.SaveChanges();
+            Save(session, technician);
         }
 
         /// <summary>
@@ -235,8 +234,7 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public void DeleteTechnician(SecurityCredentials credentials, DBSession session, Technician technician)
         {
-            TechnicianDAO.Instance().Delete(session, technician);
-            session.SaveChanges();
+            Remove(session, technician);
         }
 
         /// <summary>
@@ -382,7 +380,7 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public bool IsDuplicateTechnicianName(SecurityCredentials credentials, string name, int technicianId)
         {
-            return WithSession(credentials, session => TechnicianDAO.Instance().Count(session, "Name = @p0 COLLATE NOCASE AND Id <> @p1", name, technicianId) > 0);
+            return IsDuplicate<Technician>(credentials, "Name", name, technicianId);
         }
 
         /// <summary>
@@ -390,7 +388,7 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public bool IsDuplicateTechnicianLogin(SecurityCredentials credentials, string login, int technicianId)
         {
-            return WithSession(credentials, session => TechnicianDAO.Instance().Count(session, "Login = @p0 COLLATE NOCASE AND Id <> @p1", login, technicianId) > 0);
+            return IsDuplicate<Technician>(credentials, "Login", login, technicianId);
         }
 
         #endregion

@@ -41,8 +41,7 @@ namespace BrariVan.Business.Administration
         public void DeleteUser(SecurityCredentials credentials, DBSession session, User user)
         {
             RefuseIfPolicyReviewer(session, user.Id);
-            UserDAO.Instance().Delete(session, user);
-            session.SaveChanges();
+            Remove(session, user);
         }
 
         /// <summary>
@@ -263,8 +262,7 @@ namespace BrariVan.Business.Administration
                 throw new LicenseUnavailableException(AdministrationErrorCode.NoEndUserLicenseAvailableError);
             }
             user.SelfServiceAuthorized = selfServiceAuthorized;
-            UserDAO.Instance().Persist(session, user);
-            session.SaveChanges();
+            Save(session, user);
         }
     }
 }

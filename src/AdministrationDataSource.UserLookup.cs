@@ -329,55 +329,5 @@ namespace BrariVan.Business.Administration
         }
 
         #endregion
-
-        #region Look-up helpers
-
-        // The shared path of the look-up lists, policies, announcements, views and logs. Every write
-        // is saved on the caller's session at once, so a new object has its key when the call returns.
-
-        /// <summary>
-        /// Saves the object now: inserted when new, else updated.
-        /// </summary>
-        private static void Save<T>(DBSession session, T o) where T : BusinessObject
-        {
-            DataAccessObject<T>.Instance().Persist(session, o);
-            session.SaveChanges();
-        }
-
-        /// <summary>
-        /// Inserts the object now and returns its new key.
-        /// </summary>
-        private static object Insert<T>(DBSession session, T o) where T : BusinessObject
-        {
-            Save(session, o);
-            return o.Id;
-        }
-
-        /// <summary>
-        /// Deletes the object now.
-        /// </summary>
-        private static void Remove<T>(DBSession session, T o) where T : BusinessObject
-        {
-            DataAccessObject<T>.Instance().Delete(session, o);
-            session.SaveChanges();
-        }
-
-        /// <summary>
-        /// Gets the light view of the object with that key, or null.
-        /// </summary>
-        private static TInfo GetInfo<T, TInfo>(DBSession session, object id) where T : BusinessObject where TInfo : BusinessObjectInfo
-        {
-            return DataAccessObject<T>.Instance().FindInfos<TInfo>(session, "Id = @p0", System.Convert.ToInt32(id)).FirstOrDefault();
-        }
-
-        /// <summary>
-        /// Gets the objects with that name, compared without case.
-        /// </summary>
-        private static List<T> FindByName<T>(DBSession session, string name) where T : NamedBusinessObject
-        {
-            return DataAccessObject<T>.Instance().FindBy(session, "Name", name);
-        }
-
-        #endregion
     }
 }

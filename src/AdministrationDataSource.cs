@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using BrariVan.Core.BOM;
 using BrariVan.Core.Credential;
+using BrariVan.Core.DAO;
 using BrariVan.Core.DataAccess;
 using BrariVan.Framework.Component;
 
@@ -70,6 +74,11 @@ namespace BrariVan.Business.Administration
 
         #endregion
 
+        #region Shared helpers
+
+        // Every write is saved on the caller's session at once, so a new object has its key when the
+        // call returns.
+
         /// <summary>
         /// Runs a read for a method that is given no session, in a session opened for the
         /// credentials and closed afterwards.
@@ -90,9 +99,58 @@ namespace BrariVan.Business.Administration
             }
         }
 
-        private static NotSupportedException NotYet(string job)
+        /// <summary>
+        /// True when another object (another key) already has the value in the column, compared
+        /// without case.
+        /// </summary>
+        private static bool IsDuplicate<T>(SecurityCredentials credentials, string column, string value, int id) where T : BusinessObject
         {
-            return new NotSupportedException("Not available until this job lands: " + job + ".");
+            return WithSession(credentials, session => DataAccessObject<T>.Instance().Count(session, column + " = @p0 COLLATE NOCASE AND Id <> @p1", value, id) > 0);
         }
+
+        /// <summary>
+        /// Saves the object now: inserted when new, else updated.
+        /// </summary>
+        private static void Save<T>(DBSession session, T o) where T : BusinessObject
+        {
+            DataAccessObject<T>.Instance().Persist(session, o);
+            session.SaveChanges();
+        }
+
+        /// <summary>
+        /// Inserts the object now and returns its new key.
+        /// </summary>
+        private static object Insert<T>(DBSession session, T o) where T : BusinessObject
+        {
+            Save(session, o);
+            return o.Id;
+        }
+
+        /// <summary>
+        /// Deletes the object now.
+        /// </summary>
+        private static void Remove<T>(DBSession session, T o) where T : BusinessObject
+        {
+            DataAccessObject<T>.Instance().Delete(session, o);
+            session.SaveChanges();
+        }
+
+        /// <summary>
+        /// Gets the light view of the object with that key, or null.
+        /// </summary>
+        private static TInfo GetInfo<T, TInfo>(DBSession session, object id) where T : BusinessObject where TInfo : BusinessObjectInfo
+        {
+            return DataAccessObject<T>.Instance().FindInfos<TInfo>(session, "Id = @p0", System.Convert.ToInt32(id)).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Gets the objects with that name, compared without case.
+        /// </summary>
+        private static List<T> FindByName<T>(DBSession session, string name) where T : NamedBusinessObject
+        {
+            return DataAccessObject<T>.Instance().FindBy(session, "Name", name);
+        }
+
+        #endregion
     }
 }
