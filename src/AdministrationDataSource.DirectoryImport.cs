@@ -1,17 +1,14 @@
 using System;
-using System.Collections;
 using System.Data;
 using System.DirectoryServices.Protocols;
 using System.Net;
 using System.Text.RegularExpressions;
 using BrariVan.Core.Configuration;
 using BrariVan.Core.BOM.Administration;
-using BrariVan.Core.BOM.Common;
 using BrariVan.Core.BOM.SystemLog;
 using BrariVan.Core.Credential;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.DirectoryImporter;
-using BrariVan.Core.Search;
 using BrariVan.Utility.Common;
 using BrariVan.Utility.Common.Logging;
 using BrariVan.Utility.Encryption;

@@ -1,13 +1,10 @@
 using System;
-using System.Collections;
 using System.Data;
 using System.Globalization;
 using System.IO;
-using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.Common;
 using BrariVan.Core.BOM.SystemLog;
 using BrariVan.Core.Credential;
-using BrariVan.Core.DataAccess;
 using BrariVan.Core.DirectoryImporter;
 using BrariVan.Core.Search;
 using BrariVan.Utility.Common;

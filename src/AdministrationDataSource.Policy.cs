@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
@@ -6,12 +5,10 @@ using System.Linq;
 using BrariVan.Core.BOM;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.ChangeManagement;
-using BrariVan.Core.BOM.Common;
 using BrariVan.Core.BOM.SystemLog;
 using BrariVan.Core.Credential;
 using BrariVan.Core.DAO;
 using BrariVan.Core.DataAccess;
-using BrariVan.Core.DirectoryImporter;
 using BrariVan.Core.Search;
 using BrariVan.Utility.Common;
 

@@ -7,13 +7,10 @@ using System.Reflection;
 using BrariVan.Core.BOM;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.Common;
-using BrariVan.Core.BOM.SystemLog;
 using BrariVan.Core.Credential;
 using BrariVan.Core.DAO;
 using BrariVan.Core.DataAccess;
-using BrariVan.Core.DirectoryImporter;
 using BrariVan.Core.Search;
-using BrariVan.Utility.Common;
 
 namespace BrariVan.Business.Administration
 {

@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using System.Data;
 using BrariVan.Core.BOM.Administration;
@@ -7,7 +6,6 @@ using BrariVan.Core.BOM.SystemLog;
 using BrariVan.Core.Credential;
 using BrariVan.Core.DAO;
 using BrariVan.Core.DataAccess;
-using BrariVan.Core.DirectoryImporter;
 using BrariVan.Core.Search;
 using BrariVan.Utility.Common;
 

@@ -1,5 +1,4 @@
 using System;
-using BrariVan.Business.Administration;
 using Xunit;
 
 namespace BrariVan.Business.Administration.Tests

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using BrariVan.Core.BOM;
 using BrariVan.Core.DataAccess;

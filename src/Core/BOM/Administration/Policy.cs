@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BrariVan.Core.BOM;
 using BrariVan.Core.BOM.Common;
 
 namespace BrariVan.Core.BOM.Administration

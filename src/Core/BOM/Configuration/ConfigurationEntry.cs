@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BrariVan.Core.BOM;
 
 namespace BrariVan.Core.BOM.Configuration
 {

@@ -1,5 +1,4 @@
 using System;
-using BrariVan.Core.BOM;
 
 namespace BrariVan.Core.BOM.SystemLog
 {
