@@ -57,13 +57,13 @@ namespace BrariVan.Core.BOM.Administration
         }
 
         /// <summary>
-        /// Gets or sets the licence the technician holds; given through PersistTechnician or
-        /// SetLicenseType, which ask for a free one.
+        /// Gets the licence the technician holds; only PersistTechnician and SetLicenseType give
+        /// it, and they ask the licence service for a free one.
         /// </summary>
         public LicenseTypeValue LicenseType
         {
             get { return _licenseType; }
-            set { SetValue(ref _licenseType, value); }
+            internal set { SetValue(ref _licenseType, value); }
         }
 
         /// <summary>

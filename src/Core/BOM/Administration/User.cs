@@ -91,12 +91,13 @@ namespace BrariVan.Core.BOM.Administration
         }
 
         /// <summary>
-        /// Gets or sets whether the user holds a self-service (EndUser) licence.
+        /// Gets whether the user holds a self-service (EndUser) licence; only the self-service licence
+        /// methods give it, and they ask the licence service for a free one.
         /// </summary>
         public bool SelfServiceAuthorized
         {
             get { return _selfServiceAuthorized; }
-            set { SetValue(ref _selfServiceAuthorized, value); }
+            internal set { SetValue(ref _selfServiceAuthorized, value); }
         }
 
         /// <summary>
