@@ -1,11 +1,9 @@
 using System;
-using System.Data;
 using System.DirectoryServices.Protocols;
 using System.Net;
 using System.Text.RegularExpressions;
 using BrariVan.Core.Configuration;
 using BrariVan.Core.BOM.Administration;
-using BrariVan.Core.BOM.SystemLog;
 using BrariVan.Core.Credential;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.DirectoryImporter;

@@ -1,12 +1,7 @@
 using System;
-using System.Data;
 using System.Globalization;
 using System.IO;
-using BrariVan.Core.BOM.Common;
-using BrariVan.Core.BOM.SystemLog;
 using BrariVan.Core.Credential;
-using BrariVan.Core.DirectoryImporter;
-using BrariVan.Core.Search;
 using BrariVan.Utility.Common;
 
 namespace BrariVan.Business.Administration

@@ -1,12 +1,6 @@
-using System.Collections;
-using System.Data;
 using BrariVan.Core.BOM.Administration;
-using BrariVan.Core.BOM.SystemLog;
 using BrariVan.Core.Credential;
 using BrariVan.Core.DAO;
-using BrariVan.Core.DirectoryImporter;
-using BrariVan.Core.Search;
-using BrariVan.Utility.Common;
 
 namespace BrariVan.Business.Administration
 {

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Linq;
 using BrariVan.Core.BOM;
 using BrariVan.Core.BOM.Administration;
@@ -8,7 +7,6 @@ using BrariVan.Core.Credential;
 using BrariVan.Core.DAO.Administration;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.Licensing;
-using BrariVan.Utility.Common;
 
 namespace BrariVan.Business.Administration
 {

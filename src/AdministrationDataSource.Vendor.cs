@@ -1,14 +1,9 @@
-using System.Collections;
-using System.Data;
 using System.Linq;
 using BrariVan.Core.BOM;
 using BrariVan.Core.BOM.Administration;
-using BrariVan.Core.BOM.SystemLog;
 using BrariVan.Core.Credential;
 using BrariVan.Core.DAO;
 using BrariVan.Core.DataAccess;
-using BrariVan.Core.Search;
-using BrariVan.Utility.Common;
 
 namespace BrariVan.Business.Administration
 {
