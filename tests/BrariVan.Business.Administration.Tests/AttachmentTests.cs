@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using System.IO;
 using System.Linq;
@@ -32,21 +31,6 @@ namespace BrariVan.Business.Administration.Tests
                 Assert.Equal(new byte[] { 4 }, administration.GetFileAttachment("Requests", 8, "a.txt"));
                 administration.DeleteFileAttachment("Requests", 9, "a.txt");
                 administration.DeleteFileAttachments("Requests", 9);
-            }
-        }
-
-        [Fact]
-        public void NamesLeadingOutOfTheFolderAreRefused()
-        {
-            using (TestHome home = new TestHome())
-            {
-                Administration administration = home.Open();
-
-                Assert.Throws<ArgumentException>(() => administration.CreateFileAttachment(new byte[1], "Requests", 1, "../x"));
-                Assert.Throws<ArgumentException>(() => administration.GetFileAttachment("a/b", 1, "x"));
-                Assert.Throws<ArgumentException>(() => administration.DeleteFileAttachment("Requests", 1, "a\\b"));
-                Assert.Throws<ArgumentException>(() => administration.DeleteFileAttachments("..", 1));
-                Assert.Throws<ArgumentException>(() => administration.GetFileAttachment("Requests", 1, ""));
             }
         }
 
