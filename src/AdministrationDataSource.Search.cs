@@ -87,7 +87,7 @@ namespace BrariVan.Business.Administration
             {
                 condition += " AND (" + String.Join(" OR ", columns.Select(c => "instr(lower(\"" + c + "\"), lower(@p" + i + ")) > 0")) + ")";
             }
-            return new SearchHandler(searchTerms, DataAccessObject<T>.Instance().Find(session, condition, terms).Select(o => o.Id).Into(new IdCollection()));
+            return new SearchHandler(DataAccessObject<T>.Instance().Find(session, condition, terms).Select(o => o.Id).Into(new IdCollection()));
         }
 
         /// <summary>

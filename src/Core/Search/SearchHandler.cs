@@ -4,29 +4,19 @@ using BrariVan.Core.BOM.Common;
 namespace BrariVan.Core.Search
 {
     /// <summary>
-    /// A search and what its terms matched.
+    /// What the terms of a search matched.
     /// </summary>
     [Serializable]
     public class SearchHandler
     {
-        private readonly string _searchTerms;
         private readonly IdCollection _matchedIds;
 
         /// <summary>
         /// Creates a search that found the rows with those ids.
         /// </summary>
-        public SearchHandler(string searchTerms, IdCollection matchedIds)
+        public SearchHandler(IdCollection matchedIds)
         {
-            _searchTerms = searchTerms;
             _matchedIds = matchedIds;
-        }
-
-        /// <summary>
-        /// Gets the terms as the caller gave them.
-        /// </summary>
-        public string SearchTerms
-        {
-            get { return _searchTerms; }
         }
 
         /// <summary>
