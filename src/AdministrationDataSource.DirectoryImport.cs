@@ -35,10 +35,6 @@ namespace BrariVan.Business.Administration
         public void ImportDirectoryData(SecurityCredentials credentials, bool isRequestedMonitoringCycle)
         {
             ConfigurationSection importSection = RampComponentConfiguration.GetComponentConfiguration(typeof(Administration).Namespace).GetSubsection(DirectoryImportSection);
-            if (importSection == null)
-            {
-                return;
-            }
             foreach (string locationName in ((ListConfigurationParameter)importSection.GetParameter(DirectoryLocationsParameter)).Value)
             {
                 ConfigurationSection locationSection = importSection.GetSubsection(locationName);
