@@ -149,7 +149,7 @@ namespace BrariVan.Business.Administration.Tests
             {
                 Administration admin = home.Open();
                 DirectoryLocation location = new DirectoryLocation();
-                location.Host = "127.0.0.1";
+                location.Host = _directory.Location.Host;
                 location.Port = 1;
                 ConfigureImport(location);
 
