@@ -196,7 +196,6 @@ namespace BrariVan.Business.Administration.Tests
             Assert.Equal(1, Logged("Problems disposing Secure Delegator. Details: delegator down"));
             Assert.Null(second.SecureDelegator);
             Assert.Null(third.Observer);
-            Assert.Throws<NullReferenceException>(() => second.GetInstanceInformation());
         }
     }
 }

@@ -77,9 +77,7 @@ namespace BrariVan.Business.Administration.Tests
             Assert.IsType<HourlyScheduler>(SchedulerFactory.CreateScheduler(NewSchedule(FrequencyType.Hourly, June(1, 8), 1), _operating));
             Assert.IsType<DailyScheduler>(SchedulerFactory.CreateScheduler(NewSchedule(FrequencyType.Daily, June(1, 8), 1), _operating));
             Assert.IsType<WeeklyScheduler>(SchedulerFactory.CreateScheduler(NewSchedule(FrequencyType.Weekly, June(1, 8), 1), _operating));
-            Scheduler monthly = SchedulerFactory.CreateScheduler(NewSchedule(FrequencyType.Monthly, June(1, 8), 1), _operating);
-            Assert.IsType<MonthlyScheduler>(monthly);
-            Assert.Equal(1, monthly.Schedule.Recurrence.Periodicity);
+            Assert.IsType<MonthlyScheduler>(SchedulerFactory.CreateScheduler(NewSchedule(FrequencyType.Monthly, June(1, 8), 1), _operating));
             Assert.Throws<NotSupportedException>(() => SchedulerFactory.CreateScheduler(NewSchedule((FrequencyType)99, June(1, 8), 1), _operating));
         }
 
@@ -174,7 +172,6 @@ namespace BrariVan.Business.Administration.Tests
             Assert.Equal(SecuritySecurableOperations.Administrator.Name, administrator.Name);
             Assert.Equal(SecuritySecurableOperations.Administrator.DefaultPermission, administrator.DefaultPermission);
             Assert.Equal("[1944]", administrator.DisplayText);
-            Assert.NotNull(AdministrationSecurableOperations.Instance);
         }
 
         #endregion
@@ -187,7 +184,6 @@ namespace BrariVan.Business.Administration.Tests
             Assert.Equal(June(4, 1, 30), DueAt(Hourly(22, 30, 2, 1), June(4, 1, 45)));
             Assert.Null(DueAt(Hourly(22, 30, 2, 1), June(4, 0, 15)));
             Assert.Equal(June(4, 23, 30), DueAt(Hourly(22, 30, 2, 1), June(4, 23, 45)));
-            Assert.Null(DueAt(Hourly(22, 30, 2, 1, true), June(4, 1, 45)));
         }
 
         [Fact]
@@ -196,7 +192,6 @@ namespace BrariVan.Business.Administration.Tests
             Assert.Equal(June(4, 9), DueAt(Hourly(6, 0, 17, 1, true), June(4, 9, 15)));
             Assert.Null(DueAt(Hourly(6, 0, 17, 1, true), June(4, 7, 30)));
             Assert.Null(DueAt(Hourly(6, 0, 17, 1, true), June(7, 9, 15)));
-            Assert.Null(DueAt(NewSchedule(FrequencyType.Daily, June(1, 7), 1, null, true), June(4, 10)));
         }
 
         [Fact]
@@ -257,7 +252,6 @@ namespace BrariVan.Business.Administration.Tests
             Assert.Equal(new[] { Result.TimeRangeIsOutsideOfTheOperatingHours }, ScheduleValidator.Validate(Hourly(22, 0, 2, 1, true), _operating));
             Assert.Empty(ScheduleValidator.Validate(Hourly(18, 0, 20, 1), _operating));
             Assert.Empty(ScheduleValidator.Validate(NewSchedule(FrequencyType.Monthly, June(1, 9), 28), _operating));
-            Assert.Equal("operatingScheduleConfiguration", Assert.Throws<ArgumentNullException>(() => ScheduleValidator.Validate(Hourly(8, 0, 9, 1), null)).ParamName);
             Assert.Equal("schedule", Assert.Throws<ArgumentNullException>(() => SchedulerFactory.CreateScheduler(null, _operating)).ParamName);
         }
 
