@@ -325,7 +325,6 @@ namespace BrariVan.Business.Administration.Tests
         {
             Assert.Equal("BrariVan.Business.Administration.AdministrationDataSource, BrariVan.Business.Administration", Manager.DeploymentSpec.ImplementationClass);
             Assert.Equal("", Manager.DeploymentSpec.ObserverClass);
-            Assert.Equal("110", Manager.OtherConfiguration.GetStringParameterValue("ServerPortValues", "Pop3Port"));
 
             ConfigurationSection root = Manager.OtherConfiguration.ComponentRootSection;
             root.GetSubsection("Deployment").SetParameterValue("ObserverClass", "Acme.Observer, Acme");

@@ -113,7 +113,7 @@ namespace BrariVan.Business.Administration.Tests
             import.Add(XElement.Parse(String.Format("<section name='test'><string name='host' value='{0}'/><string name='port' value='{1}'/>"
                 + "<string name='searchBase' value='{2}'/><string name='bindDN' value='{3}'/><string name='password' value='{4}'/></section>",
                 location.Host, location.Port, location.SearchBase, location.BindDN, ComponentEncryption.EncryptData(location.Password))));
-            RampComponentConfiguration.SaveComponentConfiguration(component, ConfigurationSection.FromXml(root, "/"));
+            RampComponentConfiguration.SaveComponentConfiguration(component, ConfigurationSection.FromXml(root));
         }
 
         [Fact]

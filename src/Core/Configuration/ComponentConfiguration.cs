@@ -20,20 +20,6 @@ namespace BrariVan.Core.Configuration
         {
             get { return RampComponentConfiguration.GetComponentConfiguration(_componentName); }
         }
-
-        /// <summary>
-        /// Gets the value of a string parameter of a subsection of the component's configuration
-        /// (of the root for a null subsection name); null when missing.
-        /// </summary>
-        public string GetStringParameterValue(string sectionName, string parameterName)
-        {
-            ConfigurationSection section = ComponentRootSection;
-            if (section != null && sectionName != null)
-            {
-                section = section.GetSubsection(sectionName);
-            }
-            return section == null ? null : section.GetStringParameterValue(parameterName);
-        }
     }
 
     /// <summary>

@@ -44,7 +44,7 @@ namespace BrariVan.Core.Configuration
             Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
             if (locator.IsPlainFile)
             {
-                File.WriteAllBytes(path, section.ConfigurationData.Content ?? new byte[0]);
+                File.WriteAllBytes(path, section.ConfigurationData.Content);
             }
             else
             {
@@ -91,7 +91,7 @@ namespace BrariVan.Core.Configuration
             {
                 return new ConfigurationSection(locator.FileName, "/", new ConfigurationData(content));
             }
-            return ConfigurationSection.FromXml(XDocument.Load(new MemoryStream(content)).Root, "/");
+            return ConfigurationSection.FromXml(XDocument.Load(new MemoryStream(content)).Root);
         }
     }
 

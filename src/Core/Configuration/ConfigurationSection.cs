@@ -13,7 +13,6 @@ namespace BrariVan.Core.Configuration
     public class ConfigurationSection
     {
         private readonly string _name;
-        private readonly string _path;
         private readonly ConfigurationData _configurationData;
         private readonly List<ConfigurationSection> _subsections = new List<ConfigurationSection>();
         private readonly Dictionary<string, ConfigurationParameter> _parameters = new Dictionary<string, ConfigurationParameter>();
@@ -22,13 +21,12 @@ namespace BrariVan.Core.Configuration
         /// Creates an empty section.
         /// </summary>
         /// <param name="name">The name of the section.</param>
-        /// <param name="path">The path of the section in the store ("/" for a root section).</param>
+        /// <param name="path">The path of the section in the store ("/" for a root section); not kept.</param>
         /// <param name="configurationData">The raw content; null for none.</param>
         public ConfigurationSection(string name, string path, ConfigurationData configurationData)
         {
             _name = name;
-            _path = path;
-            _configurationData = configurationData ?? new ConfigurationData(null);
+            _configurationData = configurationData;
         }
 
         /// <summary>
@@ -40,15 +38,7 @@ namespace BrariVan.Core.Configuration
         }
 
         /// <summary>
-        /// Gets the path in the store.
-        /// </summary>
-        public string Path
-        {
-            get { return _path; }
-        }
-
-        /// <summary>
-        /// Gets the raw content of a section kept as a plain file.
+        /// Gets the raw content of a section kept as a plain file; null for the others.
         /// </summary>
         public ConfigurationData ConfigurationData
         {
@@ -173,7 +163,6 @@ namespace BrariVan.Core.Configuration
             {
                 _parameters.Add(parameter.Key, parameter.Value);
             }
-            _configurationData.Content = source._configurationData.Content;
             List<ConfigurationSection> subsections = new List<ConfigurationSection>();
             foreach (ConfigurationSection sourceSubsection in source._subsections)
             {
@@ -197,9 +186,9 @@ namespace BrariVan.Core.Configuration
         /// &lt;list name=".."&gt; with &lt;item&gt; elements, and &lt;section&gt; children; a parameter's
         /// attributes are &lt;attribute name=".." value=".."/&gt; children.
         /// </summary>
-        internal static ConfigurationSection FromXml(XElement element, string path)
+        internal static ConfigurationSection FromXml(XElement element)
         {
-            ConfigurationSection section = new ConfigurationSection((string)element.Attribute("name"), path, null);
+            ConfigurationSection section = new ConfigurationSection((string)element.Attribute("name"), "/", null);
             foreach (XElement child in element.Elements())
             {
                 string name = (string)child.Attribute("name");
@@ -207,7 +196,7 @@ namespace BrariVan.Core.Configuration
                 switch (child.Name.LocalName)
                 {
                     case "section":
-                        section._subsections.Add(FromXml(child, path + section.Name + "/"));
+                        section._subsections.Add(FromXml(child));
                         break;
                     case "string":
                         parameter = new StringConfigurationParameter(name, (string)child.Attribute("value"));

@@ -15,17 +15,14 @@ namespace BrariVan.Core.DataAccess
     /// </summary>
     public class DBSession : IDisposable
     {
-        private readonly SecurityCredentials _credentials;
         private readonly Dictionary<BusinessObject, object[]> _tracked = new Dictionary<BusinessObject, object[]>(ReferenceEqualityComparer.Instance);
         private readonly List<BusinessObject> _persisted = new List<BusinessObject>();
         private readonly List<BusinessObject> _deleted = new List<BusinessObject>();
         private readonly List<Action> _saveHandlers = new List<Action>();
         private SqliteConnection _connection;
-        private bool _closed;
 
-        private DBSession(SecurityCredentials credentials)
+        private DBSession()
         {
-            _credentials = credentials;
         }
 
         /// <summary>
@@ -33,15 +30,7 @@ namespace BrariVan.Core.DataAccess
         /// </summary>
         public static DBSession OpenNew(SecurityCredentials credentials)
         {
-            return new DBSession(credentials);
-        }
-
-        /// <summary>
-        /// Gets who opened the session.
-        /// </summary>
-        public SecurityCredentials Credentials
-        {
-            get { return _credentials; }
+            return new DBSession();
         }
 
         /// <summary>
@@ -49,10 +38,6 @@ namespace BrariVan.Core.DataAccess
         /// </summary>
         public DBSession Connect()
         {
-            if (_closed)
-            {
-                throw new InvalidOperationException("The session is closed.");
-            }
             if (_connection == null)
             {
                 _connection = Database.OpenConnection();
@@ -78,7 +63,6 @@ namespace BrariVan.Core.DataAccess
         public void Close()
         {
             Dispose();
-            _closed = true;
             _tracked.Clear();
             _persisted.Clear();
             _deleted.Clear();
@@ -256,16 +240,7 @@ namespace BrariVan.Core.DataAccess
             IList<PropertyInfo> columns = map.Columns;
             string sql = "UPDATE " + map.Table + " SET " + String.Join(", ", columns.Select((c, i) => "\"" + c.Name + "\" = @p" + i))
                 + " WHERE Id = @p" + columns.Count;
-            using (SqliteCommand command = _connection.CreateCommand())
-            {
-                command.CommandText = sql;
-                for (int i = 0; i < stored.Length; i++)
-                {
-                    command.Parameters.AddWithValue("@p" + i, stored[i]);
-                }
-                command.Parameters.AddWithValue("@p" + columns.Count, target.Id);
-                command.ExecuteNonQuery();
-            }
+            Execute(sql, stored.Concat(new object[] { target.Id }).ToArray());
         }
     }
 }

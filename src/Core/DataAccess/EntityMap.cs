@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.ComponentModel.DataAnnotations.Schema;
 using System.Data;
 using System.Globalization;
 using System.Reflection;
@@ -9,8 +8,8 @@ using System.Reflection;
 namespace BrariVan.Core.DataAccess
 {
     /// <summary>
-    /// How a class maps to a table: the table is named after the class (or its [Table] attribute),
-    /// the columns after its public read/write properties of plain types, the key is Id.
+    /// How a class maps to a table: the table is named after the class, the columns after its
+    /// public read/write properties of plain types, the key is Id.
     /// </summary>
     internal sealed class EntityMap
     {
@@ -18,19 +17,15 @@ namespace BrariVan.Core.DataAccess
         private static readonly ConcurrentDictionary<Type, EntityMap> _maps = new ConcurrentDictionary<Type, EntityMap>();
 
         private readonly Type _type;
-        private readonly string _table;
         private readonly Dictionary<string, PropertyInfo> _properties = new Dictionary<string, PropertyInfo>(StringComparer.OrdinalIgnoreCase);
         private readonly List<PropertyInfo> _columns = new List<PropertyInfo>();
 
         private EntityMap(Type type)
         {
             _type = type;
-            TableAttribute table = type.GetCustomAttribute<TableAttribute>();
-            _table = table != null ? table.Name : type.Name;
             foreach (PropertyInfo property in type.GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {
-                if (property.CanRead && property.CanWrite && property.GetIndexParameters().Length == 0
-                    && IsPlain(property.PropertyType) && property.GetCustomAttribute<NotMappedAttribute>() == null)
+                if (property.CanRead && property.CanWrite && property.GetIndexParameters().Length == 0 && IsPlain(property.PropertyType))
                 {
                     _properties[property.Name] = property;
                     if (property.Name != "Id")
@@ -48,7 +43,7 @@ namespace BrariVan.Core.DataAccess
 
         public string Table
         {
-            get { return _table; }
+            get { return _type.Name; }
         }
 
         /// <summary>
@@ -130,10 +125,6 @@ namespace BrariVan.Core.DataAccess
             if (target.IsEnum)
             {
                 return Enum.ToObject(target, value);
-            }
-            if (target == typeof(byte[]) || target == typeof(string))
-            {
-                return target == typeof(string) ? System.Convert.ToString(value, CultureInfo.InvariantCulture) : value;
             }
             return System.Convert.ChangeType(value, target, CultureInfo.InvariantCulture);
         }

@@ -22,7 +22,7 @@ CREATE TABLE ConfigurationEntry (Id INTEGER PRIMARY KEY AUTOINCREMENT, "Key" TEX
 CREATE TABLE Template (Id INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT NOT NULL, RecipientType INTEGER NOT NULL DEFAULT 0, Subject TEXT, Body TEXT);
 INSERT INTO OperatingSchedule (Name, IsMaster, StartTime, EndTime) VALUES ('Master', 1, '0800', '1700');
 INSERT INTO OperatingDay (OperatingScheduleId, DayOfWeek, IsOperatingDay) VALUES (1, 0, 0), (1, 1, 1), (1, 2, 1), (1, 3, 1), (1, 4, 1), (1, 5, 1), (1, 6, 0);
-INSERT INTO ConfigurationDataType (Name) VALUES ('Integer'), ('String');
+INSERT INTO ConfigurationDataType (Name) VALUES ('Integer');
 INSERT INTO ConfigurationType (Name) VALUES ('SelfService');
 
 -- Departments, department numbers and locations

@@ -4,13 +4,13 @@ using System.Runtime.Serialization;
 namespace BrariVan.Framework.ErrorHandling
 {
     /// <summary>
-    /// Base of the product's exceptions: carries an error code and the parameters of its message.
+    /// Base of the product's exceptions: carries an error code; the message is the code's default
+    /// message formatted with the parameters.
     /// </summary>
     [Serializable()]
     public class BaseException : Exception
     {
         private readonly ErrorCode _code;
-        private readonly object[] _parameters;
 
         #region Constructors
 
@@ -27,7 +27,6 @@ namespace BrariVan.Framework.ErrorHandling
             : base(FormatMessage(wrappedException, code, parameters), wrappedException)
         {
             _code = code;
-            _parameters = parameters;
         }
 
         public BaseException(Exception wrappedException)
@@ -39,7 +38,6 @@ namespace BrariVan.Framework.ErrorHandling
             : base(info, context)
         {
             _code = (ErrorCode)info.GetValue("Code", typeof(ErrorCode));
-            _parameters = (object[])info.GetValue("Parameters", typeof(object[]));
         }
 
         #endregion
@@ -52,19 +50,10 @@ namespace BrariVan.Framework.ErrorHandling
             get { return _code; }
         }
 
-        /// <summary>
-        /// Gets the parameters of the message.
-        /// </summary>
-        public object[] Parameters
-        {
-            get { return _parameters; }
-        }
-
         public override void GetObjectData(SerializationInfo info, StreamingContext context)
         {
             base.GetObjectData(info, context);
             info.AddValue("Code", _code);
-            info.AddValue("Parameters", _parameters);
         }
 
         private static string FormatMessage(Exception wrappedException, ErrorCode code, object[] parameters)

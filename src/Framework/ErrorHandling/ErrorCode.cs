@@ -39,15 +39,12 @@ namespace BrariVan.Framework.ErrorHandling
         {
             get
             {
-                for (Type type = GetType(); type != null; type = type.BaseType)
+                foreach (FieldInfo holder in GetType().GetFields(BindingFlags.Public | BindingFlags.Static))
                 {
-                    foreach (FieldInfo holder in type.GetFields(BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly))
+                    if (ReferenceEquals(holder.GetValue(null), this))
                     {
-                        if (ReferenceEquals(holder.GetValue(null), this))
-                        {
-                            DefaultErrorMessageAttribute attribute = holder.GetCustomAttribute<DefaultErrorMessageAttribute>();
-                            return attribute == null ? null : attribute.Message;
-                        }
+                        DefaultErrorMessageAttribute attribute = holder.GetCustomAttribute<DefaultErrorMessageAttribute>();
+                        return attribute == null ? null : attribute.Message;
                     }
                 }
                 return null;

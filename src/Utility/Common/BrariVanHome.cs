@@ -22,10 +22,6 @@ namespace BrariVan.Utility.Common
             get
             {
                 string folder = Environment.GetEnvironmentVariable(VariableName);
-                if (ValueUtility.IsEmptyOrNullString(folder))
-                {
-                    throw new InvalidOperationException("The environment variable " + VariableName + " does not name the BrariVan folder.");
-                }
                 Directory.CreateDirectory(folder);
                 return folder;
             }

@@ -124,15 +124,11 @@ namespace BrariVan.Utility.Common
         }
 
         /// <summary>
-        /// Deletes the temporary file and its folder; nothing happens when they are gone.
+        /// Deletes the temporary file and its folder.
         /// </summary>
         public void DeleteTemporaryINIFile()
         {
-            string folder = Path.GetDirectoryName(_filePath);
-            if (Directory.Exists(folder))
-            {
-                Directory.Delete(folder, true);
-            }
+            Directory.Delete(Path.GetDirectoryName(_filePath), true);
         }
 
         private List<string> ReadLines()
