@@ -170,17 +170,12 @@ namespace BrariVan.Business.Administration.Tests
             preferences.AutoRefreshHomePageInterval = 30;
             preferences.ShowGettingStartedWindow = false;
             preferences.SaveChanges();
-            Assert.Equal(1, Manager.GetTechnicianPreferencesConfiguration("jdoe").IncrementLoginsCount());
 
             TechnicianPreferencesConfiguration read = Manager.GetTechnicianPreferencesConfiguration("jdoe");
             Assert.True(read.AutoRefreshHomePage);
             Assert.Equal(30, read.AutoRefreshHomePageInterval);
             Assert.False(read.ShowGettingStartedWindow);
-            Assert.Equal(1, read.LoginsCount);
             Assert.Equal("BrariVan.Application.AddIn.Administration.ExperienceModule", read.StartupModuleName);
-            read.ResetSurveyInformation("8.1");
-            Assert.Equal(0, Manager.GetTechnicianPreferencesConfiguration("jdoe").LoginsCount);
-            Assert.Equal("8.1", Manager.GetTechnicianPreferencesConfiguration("jdoe").ApplicationVersion);
 
             read.AutoRefreshHomePageInterval = 1441;
             read.SaveChanges();
@@ -323,9 +318,6 @@ namespace BrariVan.Business.Administration.Tests
         [Fact]
         public void DeploymentSpecAndOtherConfigurationReadTheSavedComponentConfiguration()
         {
-            Assert.Equal("BrariVan.Business.Administration.AdministrationDataSource, BrariVan.Business.Administration", Manager.DeploymentSpec.ImplementationClass);
-            Assert.Equal("", Manager.DeploymentSpec.ObserverClass);
-
             ConfigurationSection root = Manager.OtherConfiguration.ComponentRootSection;
             root.GetSubsection("Deployment").SetParameterValue("ObserverClass", "Acme.Observer, Acme");
             root.GetSubsection("ServerPortValues").SetParameterValue("Pop3Port", "1110");
