@@ -90,6 +90,16 @@ namespace BrariVan.Business.Administration.Tests
         }
 
         [Fact]
+        public void ServerTimeoutIsFoundOnlyByItsExactId()
+        {
+            EmailServerTimeoutCollection timeouts = Manager.Pop3EmailConfiguration.TimeoutValuesCollection;
+
+            Assert.Equal("10", timeouts.GetDetailByServerTimeout("10").ServerTimeoutId);
+            Assert.Null(timeouts.GetDetailByServerTimeout("010"));
+            Assert.Null(timeouts.GetDetailByServerTimeout(""));
+        }
+
+        [Fact]
         public void Pop3SettingsAreSavedWithTheTimeoutAndAnEncryptedPassword()
         {
             Pop3EmailConfiguration pop3 = Manager.Pop3EmailConfiguration;
