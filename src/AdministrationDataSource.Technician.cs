@@ -33,7 +33,7 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public TechnicianInfo GetTechnicianInfo(SecurityCredentials credentials, DBSession session, object id)
         {
-            return TechnicianDAO.Instance().FindInfos<TechnicianInfo>(session, "Id = @p0", System.Convert.ToInt32(id)).FirstOrDefault();
+            return GetInfo<Technician, TechnicianInfo>(session, id);
         }
 
         /// <summary>
@@ -158,12 +158,11 @@ namespace BrariVan.Business.Administration
         }
 
         /// <summary>
-        /// Gets the light views of every technician, on a session of the second credentials when
-        /// given, else of this instance's.
+        /// Gets the light views of every technician, on a session opened with the second credentials.
         /// </summary>
         public TechnicianInfoCollection GetAllTechnicianInfos(SecurityCredentials credentials, SecurityCredentials dbSession)
         {
-            return WithSession(dbSession ?? credentials, session => TechnicianDAO.Instance().GetAllInfos(session));
+            return WithSession(dbSession, session => GetAllTechnicianInfos(credentials, session));
         }
 
         /// <summary>

@@ -99,7 +99,7 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public UserInfo GetUserInfo(SecurityCredentials credentials, DBSession session, object id)
         {
-            return UserDAO.Instance().FindInfos<UserInfo>(session, "Id = @p0", System.Convert.ToInt32(id)).FirstOrDefault();
+            return GetInfo<User, UserInfo>(session, id);
         }
 
         /// <summary>

@@ -80,17 +80,17 @@ namespace BrariVan.Business.Administration
         // call returns.
 
         /// <summary>
-        /// Runs a read for a method that is given no session, in a session opened for the
+        /// Runs the work of a method that is given no session, in a session opened for the
         /// credentials and closed afterwards.
         /// </summary>
-        private static T WithSession<T>(SecurityCredentials credentials, Func<DBSession, T> read)
+        private static T WithSession<T>(SecurityCredentials credentials, Func<DBSession, T> work)
         {
             DBSession session = DBSession.OpenNew(credentials);
             try
             {
                 using (session.Connect())
                 {
-                    return read(session);
+                    return work(session);
                 }
             }
             finally

@@ -77,7 +77,7 @@ namespace BrariVan.Business.Administration.Tests
             Assert.Equal(2, _admin.GetAllTechnicians(other).Count);
             Assert.Equal(2, _admin.GetTechnicians(other, new DepartmentInfo { Id = 3 }).Count);
             Assert.Equal(2, _admin.GetAllTechnicianInfos(other).Count);
-            Assert.Equal(2, _admin.GetAllTechnicianInfos((SecurityCredentials)null).Count);
+            Assert.Equal(2, _admin.GetAllTechnicianInfos(new SecurityCredentials("other")).Count);
             string found;
             Assert.True(_admin.TryGetTechnicianDomainUserBySid("S-1-5-bob", out found));
             Assert.Equal(@"CORP\bob", found);
