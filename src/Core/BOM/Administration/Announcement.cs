@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace BrariVan.Core.BOM.Administration
 {
     /// <summary>
-    /// A Announcement row.
+    /// An Announcement row.
     /// </summary>
     [Serializable]
     public class Announcement : BusinessObject

@@ -11,6 +11,9 @@ namespace BrariVan.Core.BOM.Administration
     {
         private LicenseTypeValue _value;
 
+        /// <summary>
+        /// Gets or sets the kind of licence.
+        /// </summary>
         public LicenseTypeValue Value
         {
             get { return _value; }

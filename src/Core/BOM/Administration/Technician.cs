@@ -17,6 +17,9 @@ namespace BrariVan.Core.BOM.Administration
         private LicenseTypeValue _licenseType;
         private bool _loggedIn;
 
+        /// <summary>
+        /// Gets or sets the login.
+        /// </summary>
         public string Login
         {
             get { return _login; }
@@ -41,6 +44,9 @@ namespace BrariVan.Core.BOM.Administration
             set { SetValue(ref _sid, value); }
         }
 
+        /// <summary>
+        /// Gets or sets the e-mail address.
+        /// </summary>
         public string EMail
         {
             get { return _eMail; }
@@ -84,6 +90,9 @@ namespace BrariVan.Core.BOM.Administration
     {
         private string _login;
 
+        /// <summary>
+        /// Gets or sets the login.
+        /// </summary>
         public string Login
         {
             get { return _login; }

@@ -30,24 +30,36 @@ namespace BrariVan.Core.BOM.Administration
             set { SetValue(ref _login, value); }
         }
 
+        /// <summary>
+        /// Gets or sets the first name.
+        /// </summary>
         public string FirstName
         {
             get { return _firstName; }
             set { SetValue(ref _firstName, value); }
         }
 
+        /// <summary>
+        /// Gets or sets the last name.
+        /// </summary>
         public string LastName
         {
             get { return _lastName; }
             set { SetValue(ref _lastName, value); }
         }
 
+        /// <summary>
+        /// Gets or sets the full name.
+        /// </summary>
         public string FullName
         {
             get { return _fullName; }
             set { SetValue(ref _fullName, value); }
         }
 
+        /// <summary>
+        /// Gets or sets the e-mail address.
+        /// </summary>
         public string EMail
         {
             get { return _eMail; }
@@ -119,12 +131,18 @@ namespace BrariVan.Core.BOM.Administration
         private string _login;
         private string _fullName;
 
+        /// <summary>
+        /// Gets or sets the login id.
+        /// </summary>
         public string Login
         {
             get { return _login; }
             set { _login = value; }
         }
 
+        /// <summary>
+        /// Gets or sets the full name.
+        /// </summary>
         public string FullName
         {
             get { return _fullName; }
@@ -149,6 +167,9 @@ namespace BrariVan.Core.BOM.Administration
         private DepartmentNumber _departmentNumber;
         private Location _location;
 
+        /// <summary>
+        /// Gets or sets the user.
+        /// </summary>
         public User User
         {
             get { return _user; }

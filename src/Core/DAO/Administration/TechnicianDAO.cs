@@ -11,6 +11,9 @@ namespace BrariVan.Core.DAO.Administration
     {
         private static readonly TechnicianDAO _instance = new TechnicianDAO();
 
+        /// <summary>
+        /// Gets the shared instance.
+        /// </summary>
         public static new TechnicianDAO Instance()
         {
             return _instance;

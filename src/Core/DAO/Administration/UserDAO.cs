@@ -10,6 +10,9 @@ namespace BrariVan.Core.DAO.Administration
     {
         private static readonly UserDAO _instance = new UserDAO();
 
+        /// <summary>
+        /// Gets the shared instance.
+        /// </summary>
         public static new UserDAO Instance()
         {
             return _instance;
