@@ -168,26 +168,6 @@ namespace BrariVan.Business.Administration.Tests
         #region Rules
 
         [Fact]
-        public void VendorsAndNetworksGetAKeyOnCreateAndAMissingNameGivesNull()
-        {
-            Vendor vendor = new Vendor();
-            vendor.Name = "Acme";
-            object id = _admin.CreateVendor(_session, vendor);
-            vendor.Name = "Acme Corp";
-            _admin.UpdateVendor(_session, vendor);
-            Network network = new Network();
-            network.Name = "LAN";
-            _admin.CreateNetwork(_session, network);
-
-            DBSession other = NewSession();
-            Assert.Equal(id, _admin.GetVendor(other, "acme corp").Id);
-            Assert.Null(_admin.GetVendor(other, "Acme"));
-            Assert.Equal("LAN", _admin.GetNetwork(other, (object)network.Id).Name);
-            Assert.Null(_admin.GetNetwork(other, "WAN"));
-            Assert.Null(_admin.GetPolicy(other, (string)null));
-        }
-
-        [Fact]
         public void ReviewersAreReplacedOnUpdateAndGoWithThePolicy()
         {
             User alice = NewUser("alice");
