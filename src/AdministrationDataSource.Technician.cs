@@ -105,7 +105,7 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public TechnicianCollection FindTechniciansByName(SecurityCredentials credentials, DBSession session, string name)
         {
-            return TechnicianDAO.Instance().FindBy(session, "Name", name).Into(new TechnicianCollection());
+            return FindByName<Technician>(session, name).Into(new TechnicianCollection());
         }
 
         /// <summary>

@@ -243,6 +243,8 @@ namespace BrariVan.Business.Administration
 
         #endregion
 
+        #region Self-service licence
+
         /// <summary>
         /// Stores the user with the self-service access given, asking for an EndUser licence when
         /// the stored user does not hold one yet; the user is left as it was when none is free.
@@ -257,5 +259,7 @@ namespace BrariVan.Business.Administration
             user.SelfServiceAuthorized = selfServiceAuthorized;
             Save(session, user);
         }
+
+        #endregion
     }
 }
