@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.Credential;
@@ -11,7 +10,6 @@ namespace BrariVan.Business.Administration.Tests
     public sealed class DepartmentTests : IDisposable
     {
         private readonly TestHome _home = new TestHome();
-        private readonly List<DBSession> _sessions = new List<DBSession>();
         private readonly Administration _admin;
 
         public DepartmentTests()
@@ -21,19 +19,8 @@ namespace BrariVan.Business.Administration.Tests
 
         public void Dispose()
         {
-            _sessions.ForEach(s => s.Close());
             _admin.Dispose();
             _home.Dispose();
-        }
-
-        /// <summary>
-        /// A new session, so reads see what is stored rather than what an earlier session tracks.
-        /// </summary>
-        private DBSession Session()
-        {
-            DBSession session = DBSession.OpenNew(new SecurityCredentials("admin")).Connect();
-            _sessions.Add(session);
-            return session;
         }
 
         private Department NewDepartment(string name, object numberId)
@@ -41,7 +28,7 @@ namespace BrariVan.Business.Administration.Tests
             Department department = new Department();
             department.Name = name;
             department.DepartmentNumberId = (int?)numberId;
-            _admin.CreateDepartment(Session(), department);
+            _admin.CreateDepartment(_home.Session(), department);
             return department;
         }
 
@@ -49,7 +36,7 @@ namespace BrariVan.Business.Administration.Tests
         {
             DepartmentNumber departmentNumber = new DepartmentNumber();
             departmentNumber.Number = number;
-            return _admin.CreateDepartmentNumber(Session(), departmentNumber);
+            return _admin.CreateDepartmentNumber(_home.Session(), departmentNumber);
         }
 
         [Fact]
@@ -59,7 +46,7 @@ namespace BrariVan.Business.Administration.Tests
             Department sales = NewDepartment("Sales", numberId);
             NewDepartment("Support", null);
 
-            DBSession session = Session();
+            DBSession session = _home.Session();
             DepartmentNumber number = _admin.GetDepartmentNumber(session, "d-100");
             Assert.Equal(numberId, number.Id);
             Assert.Equal(sales.Id, _admin.GetDepartment(session, "SALES").Id);
@@ -70,17 +57,17 @@ namespace BrariVan.Business.Administration.Tests
             Assert.Equal(new[] { "Sales", "Support" }, _admin.GetAllDepartmentInfos(session).Select(i => i.Name));
 
             sales.Name = "Sales EU";
-            _admin.UpdateDepartment(Session(), sales);
-            Assert.Equal("Sales EU", _admin.Convert(Session(), salesInfo).Name);
-            _admin.DeleteDepartment(Session(), sales);
-            Assert.Null(_admin.GetDepartment(Session(), (object)sales.Id));
-            Assert.Empty(_admin.GetDepartments(Session(), number));
+            _admin.UpdateDepartment(_home.Session(), sales);
+            Assert.Equal("Sales EU", _admin.Convert(_home.Session(), salesInfo).Name);
+            _admin.DeleteDepartment(_home.Session(), sales);
+            Assert.Null(_admin.GetDepartment(_home.Session(), (object)sales.Id));
+            Assert.Empty(_admin.GetDepartments(_home.Session(), number));
         }
 
         [Fact]
         public void MissingDepartmentNameIsReported()
         {
-            AdministrationException ex = Assert.Throws<AdministrationException>(() => _admin.GetDepartment(Session(), "Nowhere"));
+            AdministrationException ex = Assert.Throws<AdministrationException>(() => _admin.GetDepartment(_home.Session(), "Nowhere"));
 
             Assert.Same(AdministrationErrorCode.NoDepartmentWithThatNameExists, ex.Code);
             Assert.Equal("There is no department whose name is Nowhere in the database.", ex.Message);
@@ -91,12 +78,12 @@ namespace BrariVan.Business.Administration.Tests
         {
             object shared = NewNumber("D-1");
             object own = NewNumber("D-2");
-            DepartmentInfo a = _admin.GetDepartmentInfo(Session(), NewDepartment("A", shared).Id);
+            DepartmentInfo a = _admin.GetDepartmentInfo(_home.Session(), NewDepartment("A", shared).Id);
             NewDepartment("B", shared);
-            DepartmentInfo c = _admin.GetDepartmentInfo(Session(), NewDepartment("C", own).Id);
-            DepartmentInfo plain = _admin.GetDepartmentInfo(Session(), NewDepartment("Plain", null).Id);
-            DepartmentNumberInfo sharedInfo = _admin.GetDepartmentNumberInfo(Session(), shared);
-            DepartmentNumberInfo ownInfo = _admin.GetDepartmentNumberInfo(Session(), own);
+            DepartmentInfo c = _admin.GetDepartmentInfo(_home.Session(), NewDepartment("C", own).Id);
+            DepartmentInfo plain = _admin.GetDepartmentInfo(_home.Session(), NewDepartment("Plain", null).Id);
+            DepartmentNumberInfo sharedInfo = _admin.GetDepartmentNumberInfo(_home.Session(), shared);
+            DepartmentNumberInfo ownInfo = _admin.GetDepartmentNumberInfo(_home.Session(), own);
 
             Assert.True(_admin.CanDepartmentPopulateDepartmentNumber(a, null));
             Assert.True(_admin.CanDepartmentPopulateDepartmentNumber(a, ownInfo));
@@ -117,22 +104,22 @@ namespace BrariVan.Business.Administration.Tests
         {
             Location office = new Location();
             office.Name = "Office";
-            object id = _admin.CreateLocation(Session(), office);
+            object id = _admin.CreateLocation(_home.Session(), office);
             Location lab = new Location();
             lab.Name = "Lab";
-            _admin.PersistLocation(Session(), lab);
+            _admin.PersistLocation(_home.Session(), lab);
 
-            DBSession session = Session();
+            DBSession session = _home.Session();
             Assert.Equal(id, _admin.GetLocation(session, "office").Id);
             Assert.Equal(new[] { "Office", "Lab" }, _admin.GetAllLocationInfos(new SecurityCredentials("other")).Select(i => i.Name));
             Assert.True(_admin.IsDuplicateLocation("LAB", (int)id));
             Assert.False(_admin.IsDuplicateLocation("Lab", lab.Id));
 
             lab.Name = "Office";
-            _admin.UpdateLocation(Session(), lab);
-            Assert.Equal(2, _admin.FindLocationsByName(Session(), "Office").Count);
-            _admin.DeleteLocation(Session(), office);
-            Assert.Equal(new[] { lab.Id }, _admin.GetAllLocations(Session()).Select(l => l.Id));
+            _admin.UpdateLocation(_home.Session(), lab);
+            Assert.Equal(2, _admin.FindLocationsByName(_home.Session(), "Office").Count);
+            _admin.DeleteLocation(_home.Session(), office);
+            Assert.Equal(new[] { lab.Id }, _admin.GetAllLocations(_home.Session()).Select(l => l.Id));
         }
     }
 }

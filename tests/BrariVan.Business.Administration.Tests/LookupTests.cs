@@ -24,12 +24,11 @@ namespace BrariVan.Business.Administration.Tests
         public LookupTests()
         {
             _admin = _home.Open();
-            _session = NewSession();
+            _session = _home.Session();
         }
 
         public void Dispose()
         {
-            _session.Close();
             _home.Dispose();
         }
 
@@ -45,7 +44,7 @@ namespace BrariVan.Business.Administration.Tests
                 _admin.PersistUserLookup3(_session, item);
             }
 
-            DBSession other = NewSession();
+            DBSession other = _home.Session();
             UserLookup3Collection greens = _admin.FindUserLookup3ByName(other, "GREEN");
             Assert.Equal(new[] { "Green", "green" }, greens.Select(i => i.Name));
             UserLookup3InfoCollection infos = _admin.GetAllUserLookup3Infos(other);
@@ -57,7 +56,7 @@ namespace BrariVan.Business.Administration.Tests
             greens[1].Name = "Blue";
             _admin.PersistUserLookup3(other, greens[1]);
 
-            Assert.Equal(new[] { "Red", "Blue" }, _admin.GetAllUserLookup3Infos(NewSession()).Select(i => i.Name));
+            Assert.Equal(new[] { "Red", "Blue" }, _admin.GetAllUserLookup3Infos(_home.Session()).Select(i => i.Name));
         }
 
         [Fact]
@@ -68,7 +67,7 @@ namespace BrariVan.Business.Administration.Tests
             _admin.CreatePolicy(_session, NewPolicy("Urgent", false, true));
             _admin.PersistPolicy(_session, NewPolicy("Internal", false, false, 9));
 
-            DBSession other = NewSession();
+            DBSession other = _home.Session();
             Assert.Equal(standard, _admin.GetDefaultPolicy(other).Id);
             Assert.Equal(new[] { alice.Id, 8 }, _admin.GetDefaultPolicy(other).ReviewerIds);
             Assert.Equal("Standard", _admin.GetDefaultPolicyInfo(other).Name);
@@ -94,7 +93,7 @@ namespace BrariVan.Business.Administration.Tests
             _admin.CreateAnnouncement(_session, NewAnnouncement("Upgrade", Noon.AddHours(1), false));
             object welcome = _admin.CreateAnnouncement(_session, NewAnnouncement("Welcome", Noon.AddHours(2), true));
 
-            DBSession other = NewSession();
+            DBSession other = _home.Session();
             Assert.Equal(new[] { "Outage", "Upgrade", "Welcome" }, _admin.GetAllAnnouncements(other).Select(a => a.Title));
             Assert.Equal(new[] { "Outage", "Welcome" }, _admin.GetAllSelfServiceAnnouncements(other).Select(a => a.Title));
             Assert.Equal(2, _admin.GetNewAnnouncementCount(other, Noon));
@@ -103,7 +102,7 @@ namespace BrariVan.Business.Administration.Tests
             _admin.PersistAnnouncement(_session, outage);
             _admin.DeleteAnnouncement(other, _admin.GetAnnouncement(other, welcome));
 
-            other = NewSession();
+            other = _home.Session();
             Assert.Equal(2, _admin.GetNewAnnouncementCount(other, Noon));
             Assert.Null(_admin.GetAnnouncement(other, welcome));
         }
@@ -116,7 +115,7 @@ namespace BrariVan.Business.Administration.Tests
             GridView workstations = _admin.CreateAndLoadGridView(_session, NewView(GridView.HardwareTreeKey, "Workstation", null, true));
             GridView mine = _admin.CreateAndLoadGridView(_session, NewView(GridView.HardwareTreeKey, "Workstation", 1, false));
 
-            DBSession other = NewSession();
+            DBSession other = _home.Session();
             Assert.Equal(tickets.Id, _admin.GetDefaultGridView(other, "Tickets").Id);
             Assert.Equal(workstations.Id, _admin.GetDefaultHardwareTreeView(other, "Workstation").Id);
             Assert.Equal(new[] { workstations.Id, mine.Id }, _admin.FindHardwareTreeViews(other, "Workstation", 1).Select(v => v.Id));
@@ -124,7 +123,7 @@ namespace BrariVan.Business.Administration.Tests
             Assert.Null(_admin.GetDefaultHardwareTreeView(other, "Server"));
 
             _admin.DeleteGridView(other, _admin.GetDefaultGridView(other, "Tickets"));
-            Assert.Null(_admin.GetDefaultGridView(NewSession(), "Tickets"));
+            Assert.Null(_admin.GetDefaultGridView(_home.Session(), "Tickets"));
         }
 
         [Fact]
@@ -140,7 +139,7 @@ namespace BrariVan.Business.Administration.Tests
             _admin.ResetGuidedTaskProgressForTechnician(new SecurityCredentials("tech"), 1);
             _admin.PersistGuidedTaskLog(_session, NewLog(1, "Setup", 1));
 
-            DBSession other = NewSession();
+            DBSession other = _home.Session();
             Assert.Equal(new[] { 1 }, _admin.GetGuidedTaskLogsByTechnicianId(other, 1).Select(l => l.Step));
             Assert.Equal(new[] { true, true, false }, _admin.GetAllGuidedTaskLogsByTechnicianId(other, 1).Select(l => l.IsReset));
             Assert.Single(_admin.GetGuidedTaskLogsByTechnicianId(other, 2));
@@ -156,11 +155,11 @@ namespace BrariVan.Business.Administration.Tests
             DataAccessObject<SystemLogMessage>.Instance().Persist(_session, second);
             _session.SaveChanges();
 
-            SystemLogMessage read = _admin.GetSystemLogMessage(NewSession(), second.Id);
+            SystemLogMessage read = _admin.GetSystemLogMessage(_home.Session(), second.Id);
             Assert.Equal("Import", read.Source);
             Assert.Equal("42 users imported", read.Message);
             Assert.Equal(Noon, read.LogDate);
-            Assert.Equal("Mail", _admin.GetSystemLogMessage(NewSession(), first.Id).Source);
+            Assert.Equal("Mail", _admin.GetSystemLogMessage(_home.Session(), first.Id).Source);
         }
 
         #endregion
@@ -176,13 +175,13 @@ namespace BrariVan.Business.Administration.Tests
             _admin.CreatePolicy(_session, policy);
             policy.ReviewerIds.Remove(alice.Id);
             _admin.UpdatePolicy(_session, policy);
-            Assert.Equal(new[] { bob.Id }, _admin.GetPolicy(NewSession(), (object)policy.Id).ReviewerIds);
+            Assert.Equal(new[] { bob.Id }, _admin.GetPolicy(_home.Session(), (object)policy.Id).ReviewerIds);
             _admin.DeleteUser(_session, alice);
             Assert.Throws<AdministrationException>(() => _admin.DeleteUser(_session, bob));
 
             _admin.DeletePolicy(_session, policy);
             _admin.DeleteUser(_session, bob);
-            Assert.Null(_admin.GetPolicy(NewSession(), (object)policy.Id));
+            Assert.Null(_admin.GetPolicy(_home.Session(), (object)policy.Id));
         }
 
         [Fact]
@@ -214,11 +213,6 @@ namespace BrariVan.Business.Administration.Tests
         }
 
         #endregion
-
-        private static DBSession NewSession()
-        {
-            return DBSession.OpenNew(new SecurityCredentials("admin")).Connect();
-        }
 
         private User NewUser(string login)
         {

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.Common;
 using BrariVan.Core.Credential;
@@ -12,27 +11,18 @@ namespace BrariVan.Business.Administration.Tests
     {
         private readonly TestHome _home = new TestHome();
         private readonly Administration _admin;
-        private readonly List<DBSession> _sessions = new List<DBSession>();
         private readonly DBSession _session;
 
         public TechnicianTests()
         {
             _admin = _home.Open("ann");
-            _session = Fresh();
+            _session = _home.Session();
         }
 
         public void Dispose()
         {
-            _sessions.ForEach(s => s.Close());
             _admin.Dispose();
             _home.Dispose();
-        }
-
-        private DBSession Fresh()
-        {
-            DBSession session = DBSession.OpenNew(new SecurityCredentials("admin")).Connect();
-            _sessions.Add(session);
-            return session;
         }
 
         private Technician Create(string login, string eMail = null)
@@ -55,7 +45,7 @@ namespace BrariVan.Business.Administration.Tests
             Technician bob = Create("bob");
             bob.LoggedIn = true;
             _admin.PersistTechnician(_session, bob, LicenseTypeValue.None);
-            DBSession other = Fresh();
+            DBSession other = _home.Session();
 
             Assert.Equal(LicenseTypeValue.None, _admin.GetTechnician(other, ann.Id).LicenseType);
             Assert.Equal("ann", _admin.GetTechnicianInfo(other, ann.Id).Login);
@@ -87,7 +77,7 @@ namespace BrariVan.Business.Administration.Tests
             Assert.Null(found);
 
             _admin.DeleteTechnician(_session, bob);
-            Assert.Null(_admin.GetTechnician(Fresh(), bob.Id));
+            Assert.Null(_admin.GetTechnician(_home.Session(), bob.Id));
         }
 
         [Fact]
@@ -125,11 +115,11 @@ namespace BrariVan.Business.Administration.Tests
             Technician ann = Create("ann");
             Technician held = Create("held");
             _session.Execute("UPDATE Technician SET LicenseType = 1 WHERE Id = @p0", held.Id);
-            held = _admin.GetTechnician(Fresh(), held.Id);
+            held = _admin.GetTechnician(_home.Session(), held.Id);
 
             Assert.Throws<LicenseUnavailableException>(() => _admin.SetLicenseType(_session, ann, LicenseTypeValue.Named));
             Assert.Throws<LicenseUnavailableException>(() => _admin.IsTechnicianLicenseAvailable(_session, ann, LicenseTypeValue.Named));
-            Assert.Equal(LicenseTypeValue.None, _admin.GetTechnician(Fresh(), ann.Id).LicenseType);
+            Assert.Equal(LicenseTypeValue.None, _admin.GetTechnician(_home.Session(), ann.Id).LicenseType);
             Assert.True(_admin.IsTechnicianLicenseAvailable(_session, held, LicenseTypeValue.Named));
             Assert.True(_admin.IsTechnicianLicenseAvailable(_session, ann, LicenseTypeValue.None));
             held.EMail = "held@example.com";

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using BrariVan.Core.Credential;
+using BrariVan.Core.DataAccess;
 using Microsoft.Data.Sqlite;
 using Xunit;
 
@@ -13,6 +15,8 @@ namespace BrariVan.Business.Administration.Tests
     /// </summary>
     public sealed class TestHome : IDisposable
     {
+        private readonly List<DBSession> _sessions = new List<DBSession>();
+
         public TestHome()
         {
             Folder = Path.Combine(Path.GetTempPath(), "brarivan-test-" + Guid.NewGuid().ToString("N"));
@@ -30,8 +34,20 @@ namespace BrariVan.Business.Administration.Tests
             return AdministrationFactory.GetInstance(new SecurityCredentials(loginName));
         }
 
+        /// <summary>
+        /// Opens a new session, closed with the home, so reads see what is stored rather than what
+        /// an earlier session tracks.
+        /// </summary>
+        public DBSession Session()
+        {
+            DBSession session = DBSession.OpenNew(new SecurityCredentials("admin")).Connect();
+            _sessions.Add(session);
+            return session;
+        }
+
         public void Dispose()
         {
+            _sessions.ForEach(s => s.Close());
             SqliteConnection.ClearAllPools();
             Environment.SetEnvironmentVariable("BRARIVAN_HOME", null);
             try

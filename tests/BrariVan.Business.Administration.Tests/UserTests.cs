@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.Common;
 using BrariVan.Core.Credential;
@@ -12,30 +11,18 @@ namespace BrariVan.Business.Administration.Tests
     {
         private readonly TestHome _home = new TestHome();
         private readonly Administration _admin;
-        private readonly List<DBSession> _sessions = new List<DBSession>();
         private readonly DBSession _session;
 
         public UserTests()
         {
             _admin = _home.Open();
-            _session = Fresh();
+            _session = _home.Session();
         }
 
         public void Dispose()
         {
-            _sessions.ForEach(s => s.Close());
             _admin.Dispose();
             _home.Dispose();
-        }
-
-        /// <summary>
-        /// A new session, so reads see what is stored rather than what an earlier session tracks.
-        /// </summary>
-        private DBSession Fresh()
-        {
-            DBSession session = DBSession.OpenNew(new SecurityCredentials("admin")).Connect();
-            _sessions.Add(session);
-            return session;
         }
 
         private User Create(string login)
@@ -55,7 +42,7 @@ namespace BrariVan.Business.Administration.Tests
         {
             User user = Create("jdoe");
             Create("other");
-            DBSession other = Fresh();
+            DBSession other = _home.Session();
 
             Assert.Equal("jdoe Doe", _admin.GetUser(other, user.Id).FullName);
             Assert.Equal(user.Id, _admin.GetUserByLogin(other, "JDOE").Id);
@@ -79,9 +66,9 @@ namespace BrariVan.Business.Administration.Tests
 
             user.EMail = "jdoe@example.com";
             _admin.PersistUser(_session, user);
-            Assert.Equal("jdoe@example.com", _admin.GetUser(Fresh(), user.Id).EMail);
+            Assert.Equal("jdoe@example.com", _admin.GetUser(_home.Session(), user.Id).EMail);
             _admin.DeleteUser(_session, user);
-            Assert.Null(_admin.GetUser(Fresh(), user.Id));
+            Assert.Null(_admin.GetUser(_home.Session(), user.Id));
         }
 
         [Fact]
@@ -90,15 +77,15 @@ namespace BrariVan.Business.Administration.Tests
             User user = Create("jdoe");
 
             Assert.Equal("desk-1", _admin.LockUserById(_session, user.Id, "desk-1").LockIdentifier);
-            Assert.NotNull(_admin.LockUserById(Fresh(), user.Id, "desk-1"));
-            Assert.Null(_admin.LockUserById(Fresh(), user.Id, "desk-2"));
-            Assert.Null(_admin.GetUser(Fresh(), user.Id, true));
+            Assert.NotNull(_admin.LockUserById(_home.Session(), user.Id, "desk-1"));
+            Assert.Null(_admin.LockUserById(_home.Session(), user.Id, "desk-2"));
+            Assert.Null(_admin.GetUser(_home.Session(), user.Id, true));
             _admin.UnlockUserById(_session, user.Id);
-            Assert.Null(_admin.GetUser(Fresh(), user.Id).LockIdentifier);
+            Assert.Null(_admin.GetUser(_home.Session(), user.Id).LockIdentifier);
 
             Assert.Equal("admin", _admin.GetUser(_session, user.Id, true).LockIdentifier);
-            Assert.True(_admin.UnlockUser(Fresh(), _admin.GetUser(Fresh(), user.Id)));
-            Assert.False(_admin.UnlockUser(Fresh(), user));
+            Assert.True(_admin.UnlockUser(_home.Session(), _admin.GetUser(_home.Session(), user.Id)));
+            Assert.False(_admin.UnlockUser(_home.Session(), user));
             Assert.Null(_admin.LockUserById(_session, 999, "desk-1"));
         }
 
@@ -111,13 +98,13 @@ namespace BrariVan.Business.Administration.Tests
             Assert.Same(AdministrationErrorCode.NoEndUserLicenseAvailableError, ex.Code);
             Assert.IsType<LicenseUnavailableException>(ex.InnerException);
             Assert.False(user.SelfServiceAuthorized);
-            Assert.False(_admin.GetUser(Fresh(), user.Id).SelfServiceAuthorized);
+            Assert.False(_admin.GetUser(_home.Session(), user.Id).SelfServiceAuthorized);
 
             User portal = new User();
             portal.Login = "portal";
             portal.SelfServiceAuthorized = true;
             Assert.Throws<LicenseUnavailableException>(() => _admin.CreateUser(_session, portal));
-            Assert.Null(_admin.GetUserByLogin(Fresh(), "portal"));
+            Assert.Null(_admin.GetUserByLogin(_home.Session(), "portal"));
         }
 
         [Fact]
@@ -125,7 +112,7 @@ namespace BrariVan.Business.Administration.Tests
         {
             User user = Create("jdoe");
             _session.Execute("UPDATE User SET SelfServiceAuthorized = 1 WHERE Id = @p0", user.Id);
-            user = _admin.GetUser(Fresh(), user.Id);
+            user = _admin.GetUser(_home.Session(), user.Id);
 
             Assert.Equal(1, _admin.GetAllocatedLicenseCount(LicenseTypeValue.EndUser));
             _admin.PersistUser(_session, user);
@@ -147,7 +134,7 @@ namespace BrariVan.Business.Administration.Tests
             Assert.Equal(new[] { free.Id }, noLicence);
             Assert.Equal(new[] { locked.Id }, notLocked);
             Assert.Equal(new[] { 999 }, unknown);
-            Assert.Null(_admin.GetUser(Fresh(), free.Id).LockIdentifier);
+            Assert.Null(_admin.GetUser(_home.Session(), free.Id).LockIdentifier);
 
             _admin.ChangeUserSelfServiceLicenseInBatch(_session, ids, false, false, out noLicence, out notLocked, out unknown);
             Assert.Empty(noLicence);
@@ -169,7 +156,7 @@ namespace BrariVan.Business.Administration.Tests
             Assert.True(_admin.IsSelfServiceAutoCreateAllowed());
             LicenseUnavailableException ex = Assert.Throws<LicenseUnavailableException>(() => _admin.AutoCreateSelfServiceUser(user));
             Assert.Same(AdministrationErrorCode.NoEndUserLicenseAvailableError, ex.Code);
-            Assert.Null(_admin.GetUserByLogin(Fresh(), "portal"));
+            Assert.Null(_admin.GetUserByLogin(_home.Session(), "portal"));
         }
 
         [Fact]
@@ -197,16 +184,16 @@ namespace BrariVan.Business.Administration.Tests
             _admin.PersistUser(_session, user);
             User bare = Create("bare");
 
-            UserWithInvoiceInfo info = _admin.GetUserWithInvoiceInfo(Fresh(), user.Id);
+            UserWithInvoiceInfo info = _admin.GetUserWithInvoiceInfo(_home.Session(), user.Id);
             Assert.Equal("jdoe", info.User.Login);
             Assert.Equal("Sales", info.Department.Name);
             Assert.Equal("D-100", info.DepartmentNumber.Number);
             Assert.Equal("Leeds", info.Location.Name);
-            info = _admin.GetUserWithInvoiceInfo(Fresh(), bare.Id);
+            info = _admin.GetUserWithInvoiceInfo(_home.Session(), bare.Id);
             Assert.Null(info.Department);
             Assert.Null(info.DepartmentNumber);
             Assert.Null(info.Location);
-            Assert.Null(_admin.GetUserWithInvoiceInfo(Fresh(), 999));
+            Assert.Null(_admin.GetUserWithInvoiceInfo(_home.Session(), 999));
         }
     }
 }
