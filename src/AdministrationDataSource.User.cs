@@ -99,7 +99,7 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public UserInfo GetUserInfo(SecurityCredentials credentials, DBSession session, object id)
         {
-            return UserDAO.Instance().FindInfos<UserInfo>(session, "Id = @p0", System.Convert.ToInt32(id)).FirstOrDefault();
+            return GetInfo<User, UserInfo>(session, id);
         }
 
         /// <summary>
@@ -243,6 +243,8 @@ namespace BrariVan.Business.Administration
 
         #endregion
 
+        #region Self-service licence
+
         /// <summary>
         /// Stores the user with the self-service access given, asking for an EndUser licence when
         /// the stored user does not hold one yet; the user is left as it was when none is free.
@@ -257,5 +259,7 @@ namespace BrariVan.Business.Administration
             user.SelfServiceAuthorized = selfServiceAuthorized;
             Save(session, user);
         }
+
+        #endregion
     }
 }
