@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -39,11 +40,12 @@ namespace BrariVan.Business.Administration.Tests
     }
 
     /// <summary>
-    /// Builds, once per run, an observer class whose 484 hooks have empty bodies, in an assembly
-    /// that Type.GetType finds by the name the configuration gives.
+    /// Builds, once per run, an observer class whose 484 hooks record their names in Hooks, in an
+    /// assembly that Type.GetType finds by the name the configuration gives.
     /// </summary>
     public static class TestObserver
     {
+        public static readonly List<string> Hooks = new List<string>();
         public static readonly Type Type = Build();
 
         /// <summary>
@@ -57,8 +59,12 @@ namespace BrariVan.Business.Administration.Tests
             TypeBuilder type = assembly.DefineDynamicModule("BrariVan.TestObservers").DefineType("BrariVan.TestObservers.EmptyObserver", TypeAttributes.Public, typeof(AbstractAdministrationObserver));
             foreach (MethodInfo hook in typeof(AbstractAdministrationObserver).GetMethods().Where(m => m.IsAbstract))
             {
-                type.DefineMethod(hook.Name, MethodAttributes.Public | MethodAttributes.Virtual | MethodAttributes.HideBySig, typeof(void),
-                    hook.GetParameters().Select(p => p.ParameterType).ToArray()).GetILGenerator().Emit(OpCodes.Ret);
+                ILGenerator body = type.DefineMethod(hook.Name, MethodAttributes.Public | MethodAttributes.Virtual | MethodAttributes.HideBySig, typeof(void),
+                    hook.GetParameters().Select(p => p.ParameterType).ToArray()).GetILGenerator();
+                body.Emit(OpCodes.Ldsfld, typeof(TestObserver).GetField("Hooks"));
+                body.Emit(OpCodes.Ldstr, hook.Name);
+                body.Emit(OpCodes.Callvirt, typeof(List<string>).GetMethod("Add"));
+                body.Emit(OpCodes.Ret);
             }
             AppDomain.CurrentDomain.AssemblyResolve += (sender, e) => e.Name.StartsWith("BrariVan.TestObservers,") ? assembly : null;
             return type.CreateType();
@@ -116,6 +122,9 @@ namespace BrariVan.Business.Administration.Tests
                 Assert.Equal(8123, admin.Port);
                 Assert.IsType(TestObserver.Type, admin.Observer);
                 Assert.Same(admin.Observer, _home.Open().Observer);
+                TestObserver.Hooks.Clear();
+                admin.IsDuplicateLocation("Lab", 0);
+                Assert.Equal(new[] { "PreIsDuplicateLocation", "PostIsDuplicateLocation" }, TestObserver.Hooks);
 
                 FakeDelegator fake = FakeDelegator.Create();
                 ((AdministrationInterceptor)admin).SecureDelegator = (IAdministrationSecureDelegator)fake;
