@@ -53,7 +53,7 @@ namespace BrariVan.Business.Administration
                         return people;
                     });
                 }
-                catch (LdapException ex)
+                catch (DirectoryException ex)
                 {
                     if (isRequestedMonitoringCycle)
                     {
@@ -90,7 +90,8 @@ namespace BrariVan.Business.Administration
 
         /// <summary>
         /// The person entries under the location's search base, with their attributes. A location
-        /// that cannot be reached or bound to throws the directory's <see cref="LdapException"/>.
+        /// that cannot be reached, bound to or searched throws the directory's
+        /// <see cref="DirectoryException"/>.
         /// </summary>
         public DirectoryObjectCollection SearchForDirectoryObjects(SecurityCredentials credentials, DirectoryLocation location)
         {

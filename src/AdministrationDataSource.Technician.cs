@@ -335,7 +335,7 @@ namespace BrariVan.Business.Administration
             {
                 using (Licensing licensing = LicensingFactory.GetInstance(credentials))
                 {
-                    licensing.GetLicense();
+                    return licensing.GetLicense().GetLicenseCount(licenseTypeValue);
                 }
             }
             catch (LicenseUnavailableException refusal)
@@ -346,7 +346,6 @@ namespace BrariVan.Business.Administration
                 }
                 throw new LicenseUnavailableException(refusal, AdministrationErrorCode.NoTechnicianLicenseAvailableError, licenseTypeValue.ToString());
             }
-            throw new NotSupportedException("The product licence states no licence counts.");
         }
 
         /// <summary>

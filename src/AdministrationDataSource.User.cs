@@ -44,7 +44,8 @@ namespace BrariVan.Business.Administration
         public User LockUserById(SecurityCredentials credentials, DBSession session, int id, string lockIdentifier)
         {
             User user = UserDAO.Instance().Get(session, id);
-            if (user == null || (!String.IsNullOrEmpty(user.LockIdentifier) && user.LockIdentifier != lockIdentifier))
+            string storedLock = user == null ? null : session.Scalar("SELECT LockIdentifier FROM User WHERE Id = @p0", id) as string;
+            if (user == null || (!String.IsNullOrEmpty(storedLock) && storedLock != lockIdentifier))
             {
                 return null;
             }

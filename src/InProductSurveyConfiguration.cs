@@ -70,13 +70,15 @@ namespace BrariVan.Business.Administration
 
             get
             {
-                // Every read reloads the count from configuration and overwrites any value that
-                // was set but not yet saved, so the save step writes the stored value, not the new
-                // one.
-                string temp = this.ComponentRootSection.GetAttributeValue(InProductSurveyParameterName, NumberOfLoginsAttributeName, false);
-                if (!int.TryParse(temp, out this._numberOfLoginsForSurvey))
+                // Every read reloads the count from configuration, unless a value was set and not
+                // saved yet.
+                if (!this.ConfigurationUpdateFlags[NumberOfLoginsAttributeName])
                 {
-                    this._numberOfLoginsForSurvey = InProductSurveyConfiguration.NumberOfLoginsNotInitialized;
+                    string temp = this.ComponentRootSection.GetAttributeValue(InProductSurveyParameterName, NumberOfLoginsAttributeName, false);
+                    if (!int.TryParse(temp, out this._numberOfLoginsForSurvey))
+                    {
+                        this._numberOfLoginsForSurvey = InProductSurveyConfiguration.NumberOfLoginsNotInitialized;
+                    }
                 }
                 return this._numberOfLoginsForSurvey;
             }

@@ -169,7 +169,8 @@ namespace BrariVan.Business.Administration
                 {
                     _serverTimeout = value;
                     // Shares its flag with EmailServerTimeout, and the value written on save comes
-                    // from EmailServerTimeout.
+                    // from EmailServerTimeout, looked up again for the new value.
+                    _emailServerTimeout = null;
                     ConfigurationUpdateFlags[TimeoutValue] = true;
                     NotifyPropertyChanged("ServerTimeoutValue");
                 }

@@ -37,7 +37,7 @@ namespace BrariVan.Business.Administration
 
         #region Private Members
 
-        readonly ConfigurationSection _showTechniciansConfiguration;
+        ConfigurationSection _showTechniciansConfiguration;
 
         readonly Dictionary<TechniciansArea, TechniciansAreaCoverage> _areaToCoverageMapping = new Dictionary<TechniciansArea, TechniciansAreaCoverage>();
 
@@ -46,15 +46,23 @@ namespace BrariVan.Business.Administration
         #region Constructors
 
         /// <summary>
+        /// Reads each area's coverage from the stored configuration.
+        /// </summary>
+        public ShowTechniciansConfiguration() : base(typeof (Administration).Namespace)
+        {
+            ReadAreaCoverages();
+        }
+
+        /// <summary>
         /// Every area starts at Default so CheckArea never misses a key. Stored parameters override
         /// it only when both the area name and the coverage parse, ignoring case.
         /// </summary>
-        public ShowTechniciansConfiguration() : base(typeof (Administration).Namespace)
+        private void ReadAreaCoverages()
         {
             
             foreach (TechniciansArea shoeTechnieciansArea in System.Enum.GetValues(typeof(TechniciansArea)))
             {
-                _areaToCoverageMapping.Add(shoeTechnieciansArea, TechniciansAreaCoverage.Default);
+                _areaToCoverageMapping[shoeTechnieciansArea] = TechniciansAreaCoverage.Default;
             }
 
             _showTechniciansConfiguration = ComponentRootSection.GetSubsection(ShowTechniciansSectionName);
@@ -105,6 +113,7 @@ namespace BrariVan.Business.Administration
         {
             var showTechniciansConfiguration = new ShowTechniciansConfiguration();
             showTechniciansConfiguration.RestoreDefaultValues();
+            showTechniciansConfiguration.ReadAreaCoverages();
             return showTechniciansConfiguration;
         }
         #endregion

@@ -1,7 +1,9 @@
 // Stand-in for the product's licence service (not part of this library). No licence is installed
 // on this machine and none can be: every request for the licence is refused.
 using System;
+using System.Collections.Generic;
 using BrariVan.Business.Administration;
+using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.Credential;
 
 namespace BrariVan.Core.Licensing
@@ -36,13 +38,31 @@ namespace BrariVan.Core.Licensing
     }
 
     /// <summary>
-    /// An installed product licence.
+    /// An installed product licence: its serial number and how many licences of each kind it holds.
     /// </summary>
     public class License
     {
+        private readonly string _serialNumber;
+        private readonly IDictionary<LicenseTypeValue, int> _licenseCounts;
+
+        public License(string serialNumber, IDictionary<LicenseTypeValue, int> licenseCounts)
+        {
+            _serialNumber = serialNumber;
+            _licenseCounts = licenseCounts;
+        }
+
         public string SerialNumber
         {
-            get { return null; }
+            get { return _serialNumber; }
+        }
+
+        /// <summary>
+        /// Gets how many licences of the kind the licence holds; none when it names no such kind.
+        /// </summary>
+        public int GetLicenseCount(LicenseTypeValue licenseTypeValue)
+        {
+            int count;
+            return _licenseCounts.TryGetValue(licenseTypeValue, out count) ? count : 0;
         }
     }
 }

@@ -130,6 +130,9 @@ namespace BrariVan.Business.Administration.Tests
             Assert.Equal(5, read.ServerTimeoutValue);
             Assert.Equal("5", read.EmailServerTimeout.ServerTimeoutId);
             Assert.Null(read.SmtpServer);
+            read.ServerTimeoutValue = 2;
+            read.SaveChanges();
+            Assert.Equal("2", Manager.Pop3EmailConfiguration.EmailServerTimeout.ServerTimeoutId);
             string ini = ReadHomeFile("TIMonitor.ini");
             Assert.DoesNotContain("p@ss", ini);
             Assert.Contains("Password=", ini);
@@ -153,7 +156,7 @@ namespace BrariVan.Business.Administration.Tests
         }
 
         [Fact]
-        public void SurveyUrlIsSavedAndTheLoginCountReadFromTheComponentConfiguration()
+        public void SurveyUrlAndLoginCountAreSaved()
         {
             InProductSurveyConfiguration survey = Manager.InProductSurveyConfiguration;
             Assert.Equal("", survey.SurveyURL);
@@ -165,6 +168,9 @@ namespace BrariVan.Business.Administration.Tests
             InProductSurveyConfiguration read = Manager.InProductSurveyConfiguration;
             Assert.Equal("https://survey.example.com/?", read.SurveyURL);
             Assert.Equal(25, read.NumberOfLoginsForSurvey);
+            read.NumberOfLoginsForSurvey = 3;
+            read.SaveChanges();
+            Assert.Equal(3, Manager.InProductSurveyConfiguration.NumberOfLoginsForSurvey);
         }
 
         [Fact]
@@ -282,7 +288,7 @@ namespace BrariVan.Business.Administration.Tests
             Assert.True(read.CheckArea(ShowTechniciansConfiguration.TechniciansArea.CourseInstructors, ShowTechniciansConfiguration.TechniciansAreaCoverage.All));
             Assert.True(read.CheckArea(ShowTechniciansConfiguration.TechniciansArea.WorkOrderTechnicians, ShowTechniciansConfiguration.TechniciansAreaCoverage.Default));
             Assert.True(((ShowTechniciansConfiguration)read.GetDefaultValues()).CheckArea(
-                ShowTechniciansConfiguration.TechniciansArea.CourseInstructors, ShowTechniciansConfiguration.TechniciansAreaCoverage.All));
+                ShowTechniciansConfiguration.TechniciansArea.CourseInstructors, ShowTechniciansConfiguration.TechniciansAreaCoverage.Default));
         }
 
         [Fact]

@@ -102,17 +102,21 @@ namespace BrariVan.Business.Administration.Tests
         }
 
         /// <summary>
-        /// Lists the location as the one directory location of the component configuration.
+        /// Lists the locations, in order, as the directory locations of the component configuration.
         /// </summary>
-        private static void ConfigureImport(DirectoryLocation location)
+        private static void ConfigureImport(params DirectoryLocation[] locations)
         {
             string component = typeof(Administration).Namespace;
             XElement root = RampComponentConfiguration.GetComponentConfiguration(component).ToXml();
             XElement import = root.Elements("section").Single(s => (string)s.Attribute("name") == "DirectoryImport");
-            import.Element("list").Add(new XElement("item", "test"));
-            import.Add(XElement.Parse(String.Format("<section name='test'><string name='host' value='{0}'/><string name='port' value='{1}'/>"
-                + "<string name='searchBase' value='{2}'/><string name='bindDN' value='{3}'/><string name='password' value='{4}'/></section>",
-                location.Host, location.Port, location.SearchBase, location.BindDN, ComponentEncryption.EncryptData(location.Password))));
+            for (int i = 0; i < locations.Length; i++)
+            {
+                DirectoryLocation location = locations[i];
+                import.Element("list").Add(new XElement("item", "test" + i));
+                import.Add(XElement.Parse(String.Format("<section name='test{5}'><string name='host' value='{0}'/><string name='port' value='{1}'/>"
+                    + "<string name='searchBase' value='{2}'/><string name='bindDN' value='{3}'/><string name='password' value='{4}'/></section>",
+                    location.Host, location.Port, location.SearchBase, location.BindDN, ComponentEncryption.EncryptData(location.Password), i)));
+            }
             RampComponentConfiguration.SaveComponentConfiguration(component, ConfigurationSection.FromXml(root));
         }
 
@@ -143,7 +147,7 @@ namespace BrariVan.Business.Administration.Tests
         }
 
         [Fact]
-        public void UnreachableLocationIsReportedUnlessScheduled()
+        public void FailingLocationIsReportedUnlessScheduled()
         {
             using (TestHome home = new TestHome())
             {
@@ -151,11 +155,18 @@ namespace BrariVan.Business.Administration.Tests
                 DirectoryLocation location = new DirectoryLocation();
                 location.Host = _directory.Location.Host;
                 location.Port = 1;
-                ConfigureImport(location);
+                DirectoryLocation nowhere = new DirectoryLocation();
+                nowhere.Host = _directory.Location.Host;
+                nowhere.Port = _directory.Location.Port;
+                nowhere.SearchBase = "ou=Nowhere,dc=example,dc=com";
+                nowhere.BindDN = _directory.Location.BindDN;
+                nowhere.Password = _directory.Location.Password;
+                ConfigureImport(nowhere, location, _directory.Location);
 
                 Assert.Throws<LdapException>(() => admin.SearchForDirectoryObjects(location));
-                Assert.Throws<LdapException>(() => admin.ImportDirectoryData(true));
+                Assert.Throws<DirectoryOperationException>(() => admin.ImportDirectoryData(true));
                 admin.ImportDirectoryData(false);
+                Assert.Equal(3, admin.GetAllUsers(home.Session()).Count);
             }
         }
     }

@@ -86,6 +86,10 @@ namespace BrariVan.Business.Administration.Tests
             Assert.Equal("admin", _admin.GetUser(_session, user.Id, true).LockIdentifier);
             Assert.True(_admin.UnlockUser(_home.Session(), _admin.GetUser(_home.Session(), user.Id)));
             Assert.False(_admin.UnlockUser(_home.Session(), user));
+            DBSession first = _home.Session();
+            _admin.GetUser(first, user.Id);
+            _admin.LockUserById(_home.Session(), user.Id, "desk-B");
+            Assert.Null(_admin.LockUserById(first, user.Id, "desk-A"));
             Assert.Null(_admin.LockUserById(_session, 999, "desk-1"));
         }
 
