@@ -127,9 +127,12 @@ namespace BrariVan.Business.Administration
                     if (_observerClassType != null)
                     {
                         // One observer instance is created on first use and shared by every client
-                        // returned afterwards.
-                        if (Observer == null)
-                            Observer = (AbstractAdministrationObserver)Activator.CreateInstance(_observerClassType);
+                        // returned afterwards; the lock keeps two first clients from making two.
+                        lock (FactoryInitializationLock)
+                        {
+                            if (Observer == null)
+                                Observer = (AbstractAdministrationObserver)Activator.CreateInstance(_observerClassType);
+                        }
                         c.Observer = Observer;
                     }
                 }

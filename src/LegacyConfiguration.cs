@@ -101,13 +101,15 @@ namespace BrariVan.Business.Administration
         /// </summary>
         protected override void SaveChangesCore(ConfigurationSection latestComponentRootSection)
         {
-            // Nothing is written unless one of the credential properties was set after loading.
-            if (ConfigurationUpdateFlags[DBPasswordKey] || ConfigurationUpdateFlags[DBUserKey])
+            // Nothing is written unless one of the credential properties was set after loading,
+            // nor, as in loading, when there is no locator or root section.
+            if ((ConfigurationUpdateFlags[DBPasswordKey] || ConfigurationUpdateFlags[DBUserKey]) && _sharePathConfigLocator != null)
             {
                 using (Configuration configuration = ConfigurationFactory.GetInstance())
                 {
-                    // Unlike loading, this does not check for a null locator or root section.
                     ConfigurationSection rootSection = configuration.GetRootSection(_sharePathConfigLocator);
+                    if (rootSection == null)
+                        return;
                     INIWrapper config = INIHandler.ConvertByteArrayToFile(LegacyConfigurationFileName, rootSection.ConfigurationData.Content);
 
                     try

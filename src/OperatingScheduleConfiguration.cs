@@ -128,9 +128,8 @@ namespace BrariVan.Business.Administration
             {
                 foreach (ScheduledHoliday holiday in operatingSchedule.ScheduledHolidays)
                 {
-                    // Two holidays on the same day of year make Add throw, which drops the whole
-                    // dictionary to whatever was added so far.
-                    holidays.Add(holiday.HolidayDate.DayOfYear, holiday.HolidayDate);
+                    // Holidays on the same day of year share one key; the last one read is kept.
+                    holidays[holiday.HolidayDate.DayOfYear] = holiday.HolidayDate;
                 }
             }
             catch (Exception e)
@@ -166,8 +165,8 @@ namespace BrariVan.Business.Administration
                  Log.Error(e, "Could not read configuration for operating days of the week.  Defaulting " +
                     "to operating every day (Sunday through Saturday).");
 
-                 // On failure, all seven days are added after any days already collected before
-                 // the exception.
+                 // On failure, the days collected before the exception are replaced by all seven.
+                 operatingDaysOfWeek.Clear();
                  foreach (DayOfWeek day in Enum.GetValues(typeof(DayOfWeek)))
                  {
                      operatingDaysOfWeek.Add(day);

@@ -359,6 +359,9 @@ namespace BrariVan.Business.Administration
                             this.SaveChanges();
                         }
                         Int32.TryParse(config.GetINIValue(SectionName, TimeoutValue), out _serverTimeout);
+                        // The detail looked up before the timeout was read is dropped, so the
+                        // getter looks it up again for the value read here.
+                        _emailServerTimeout = null;
                         // A zero or missing timeout becomes 1 and is saved at once.
                         if (_serverTimeout == 0)
                         {
@@ -432,8 +435,8 @@ namespace BrariVan.Business.Administration
 
             if (_timeoutValueCollection != null)
             {
-                // Runs with the timeout not yet read from the INI file, so normally only an entry
-                // with id "0" would match here.
+                // Runs with the timeout not yet read from the INI file; loading the file drops
+                // what this finds.
                 _emailServerTimeout = _timeoutValueCollection.GetDetailByServerTimeout(_serverTimeout.ToString());
             }
         }
@@ -540,8 +543,10 @@ namespace BrariVan.Business.Administration
                         // Leave Messages is always written as 0 on every save.
                         config.WriteINIValue(SectionName, LeaveMessageKey, "0");
 
+                        // A timeout that no listed detail matches is written as its number.
                         if (ConfigurationUpdateFlags[TimeoutValue])
-                            config.WriteINIValue(SectionName, TimeoutValue, this.EmailServerTimeout.ServerTimeoutId.ToString());
+                            config.WriteINIValue(SectionName, TimeoutValue, this.EmailServerTimeout != null
+                                ? this.EmailServerTimeout.ServerTimeoutId.ToString() : this.ServerTimeoutValue.ToString());
 
                         if (ConfigurationUpdateFlags[PopServerKey])
                             config.WriteINIValue(SectionName, PopServerKey, this.PopServer);

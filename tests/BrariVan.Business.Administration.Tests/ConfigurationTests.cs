@@ -133,6 +133,9 @@ namespace BrariVan.Business.Administration.Tests
             read.ServerTimeoutValue = 2;
             read.SaveChanges();
             Assert.Equal("2", Manager.Pop3EmailConfiguration.EmailServerTimeout.ServerTimeoutId);
+            read.ServerTimeoutValue = 3;
+            read.SaveChanges();
+            Assert.Equal(3, Manager.Pop3EmailConfiguration.ServerTimeoutValue);
             string ini = ReadHomeFile("TIMonitor.ini");
             Assert.DoesNotContain("p@ss", ini);
             Assert.Contains("Password=", ini);
@@ -301,7 +304,9 @@ namespace BrariVan.Business.Administration.Tests
             Assert.Empty(schedule.Holidays);
             schedule.OperatingSchedule.StartTime = "0730";
             schedule.OperatingSchedule.OperatingDays.First(day => day.DayOfWeek == DayOfWeek.Saturday).IsOperatingDay = true;
+            schedule.OperatingSchedule.ScheduledHolidays.Add(new ScheduledHoliday { HolidayDate = new DateTime(2025, 12, 25, 0, 0, 0, DateTimeKind.Utc) });
             schedule.OperatingSchedule.ScheduledHolidays.Add(new ScheduledHoliday { HolidayDate = new DateTime(2026, 12, 25, 0, 0, 0, DateTimeKind.Utc) });
+            schedule.OperatingSchedule.ScheduledHolidays.Add(new ScheduledHoliday { HolidayDate = new DateTime(2027, 1, 1, 0, 0, 0, DateTimeKind.Utc) });
             Assert.True(schedule.IsDirty);
             schedule.SaveChanges();
             schedule.Dispose();
@@ -310,7 +315,8 @@ namespace BrariVan.Business.Administration.Tests
             Assert.Equal(new TimeSpan(7, 30, 0), read.OperatingHours.Start);
             Assert.Contains(DayOfWeek.Saturday, read.OperatingDaysOfWeek);
             Assert.Equal(new DateTime(2026, 12, 25), read.Holidays[359].Date);
-            read.OperatingSchedule.ScheduledHolidays.RemoveAt(0);
+            Assert.Equal(new DateTime(2027, 1, 1), read.Holidays[1].Date);
+            read.OperatingSchedule.ScheduledHolidays.Clear();
             read.SaveChanges();
             read.Dispose();
             Assert.Empty(Manager.GetOperatingScheduleConfiguration(_admin).Holidays);
@@ -337,10 +343,12 @@ namespace BrariVan.Business.Administration.Tests
             ConfigurationSection root = Manager.OtherConfiguration.ComponentRootSection;
             root.GetSubsection("Deployment").SetParameterValue("ObserverClass", "Acme.Observer, Acme");
             root.GetSubsection("ServerPortValues").SetParameterValue("Pop3Port", "1110");
+            root.GetSubsection("ServerTimeout").GetSubsection("TenMinutes").SetParameterAttributeValue("valueDetails", "Id", "0");
             Manager.SaveConfiguration(root);
 
             Assert.Equal("Acme.Observer, Acme", Manager.DeploymentSpec.ObserverClass);
             Assert.Equal(1110, Manager.Pop3EmailConfiguration.DefaultPop3Port);
+            Assert.Equal("1", Manager.Pop3EmailConfiguration.EmailServerTimeout.ServerTimeoutId);
             Assert.Equal("1", Manager.OtherConfiguration.ComponentRootSection.GetSubsection("ServerTimeout").GetSubsection("OneMinute").GetAttributeValue("valueDetails", "Id"));
         }
 
