@@ -90,11 +90,11 @@ namespace BrariVan.Business.Administration
         public abstract void PreFindTechniciansWithEmail(DBSession session);
         public abstract void PostFindTechniciansWithEmail(DBSession session);
         /// <summary>
-        /// This overload takes SecurityCredentials even though the parameter is named dbSession. It
-        /// is distinct from the DBSession overload further down, and both must be overridden.
+        /// This overload takes SecurityCredentials. It is distinct from the DBSession overload
+        /// further down, and both must be overridden.
         /// </summary>
-        public abstract void PreGetAllTechnicianInfos(SecurityCredentials dbSession);
-        public abstract void PostGetAllTechnicianInfos(SecurityCredentials dbSession);
+        public abstract void PreGetAllTechnicianInfos(SecurityCredentials adminCredentials);
+        public abstract void PostGetAllTechnicianInfos(SecurityCredentials adminCredentials);
 
         public abstract void PrePersistTechnician(DBSession session, Technician technician, LicenseTypeValue licenseTypeValue);
         public abstract void PostPersistTechnician(DBSession session, Technician technician, LicenseTypeValue licenseTypeValue);
@@ -163,12 +163,8 @@ namespace BrariVan.Business.Administration
         public abstract void PreGetDepartment(DBSession session, string departmentName);
         public abstract void PostGetDepartment(DBSession session, string departmentName);
 
-        /// <summary>
-        /// The parameter spelling deparmentNumber differs from the other overloads. Only the type
-        /// matters for overriding.
-        /// </summary>
-        public abstract void PreFindFirstDepartmentInfo(DBSession session, DepartmentNumber deparmentNumber);
-        public abstract void PostFindFirstDepartmentInfo(DBSession session, DepartmentNumber deparmentNumber);
+        public abstract void PreFindFirstDepartmentInfo(DBSession session, DepartmentNumber departmentNumber);
+        public abstract void PostFindFirstDepartmentInfo(DBSession session, DepartmentNumber departmentNumber);
 
         public abstract void PreGetDepartments(DBSession session, DepartmentNumber departmentNumber);
         public abstract void PostGetDepartments(DBSession session, DepartmentNumber departmentNumber);

@@ -74,7 +74,7 @@ namespace BrariVan.Business.Administration
         public abstract bool TryGetDomainUserBySid(string sid, out string domainUser);
         public abstract bool IsSelfServiceAutoCreateAllowed();
         public abstract TechnicianCollection FindTechniciansWithEmail(DBSession session);
-        public abstract TechnicianInfoCollection GetAllTechnicianInfos(SecurityCredentials dbSession);
+        public abstract TechnicianInfoCollection GetAllTechnicianInfos(SecurityCredentials adminCredentials);
         public abstract void PersistTechnician(DBSession session, Technician technician, LicenseTypeValue licenseTypeValue);
         public abstract void DeleteTechnician(DBSession session, Technician technician);
         public abstract bool IsTechnicianLoggedIn(DBSession session, Technician technician);
@@ -91,7 +91,7 @@ namespace BrariVan.Business.Administration
         public abstract LocationInfoCollection GetAllLocationInfos(SecurityCredentials adminCredentials);
         public abstract DepartmentInfoCollection GetAllDepartmentInfos(SecurityCredentials adminCredentials);
         public abstract Department GetDepartment(DBSession session, string departmentName);
-        public abstract DepartmentInfo FindFirstDepartmentInfo(DBSession session, DepartmentNumber deparmentNumber);
+        public abstract DepartmentInfo FindFirstDepartmentInfo(DBSession session, DepartmentNumber departmentNumber);
         public abstract DepartmentCollection GetDepartments(DBSession session, DepartmentNumber departmentNumber);
         public abstract bool CanDepartmentPopulateDepartmentNumber(DepartmentInfo currentDepartment, DepartmentNumberInfo currentDepartmentNumber);
         public abstract bool CanDepartmentNumberPopulateDepartment(DepartmentInfo department, DepartmentNumberInfo departmentNumber);

@@ -35,9 +35,9 @@ namespace BrariVan.Business.Administration
             return department;
         }
 
-        public DepartmentInfo FindFirstDepartmentInfo(SecurityCredentials credentials, DBSession session, DepartmentNumber deparmentNumber)
+        public DepartmentInfo FindFirstDepartmentInfo(SecurityCredentials credentials, DBSession session, DepartmentNumber departmentNumber)
         {
-            return DataAccessObject<Department>.Instance().FindInfos<DepartmentInfo>(session, "DepartmentNumberId = @p0", deparmentNumber.Id).FirstOrDefault();
+            return DataAccessObject<Department>.Instance().FindInfos<DepartmentInfo>(session, "DepartmentNumberId = @p0", departmentNumber.Id).FirstOrDefault();
         }
 
         public DepartmentCollection GetDepartments(SecurityCredentials credentials, DBSession session, DepartmentNumber departmentNumber)

@@ -160,9 +160,9 @@ namespace BrariVan.Business.Administration
         /// <summary>
         /// Gets the light views of every technician, on a session opened with the second credentials.
         /// </summary>
-        public TechnicianInfoCollection GetAllTechnicianInfos(SecurityCredentials credentials, SecurityCredentials dbSession)
+        public TechnicianInfoCollection GetAllTechnicianInfos(SecurityCredentials credentials, SecurityCredentials adminCredentials)
         {
-            return WithSession(dbSession, session => GetAllTechnicianInfos(credentials, session));
+            return WithSession(adminCredentials, session => GetAllTechnicianInfos(credentials, session));
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace BrariVan.Business.Administration
         {
         }
 
-        #region _directory error code constants
+        #region Error code constants
 
         // The first three slots refer to the component where these error codes come from.
         // The fourth slot refers to the stage where the error occurred.

@@ -173,12 +173,12 @@ namespace BrariVan.Business.Administration
         }
 
         /// <summary>
-        /// Despite its name, the parameter is a SecurityCredentials. It is forwarded as a second
-        /// credential after this instance's own, and the delegator decides which one applies.
+        /// The parameter is a SecurityCredentials. It is forwarded as a second credential after
+        /// this instance's own, and the delegator decides which one applies.
         /// </summary>
-        public override TechnicianInfoCollection GetAllTechnicianInfos(SecurityCredentials dbSession)
+        public override TechnicianInfoCollection GetAllTechnicianInfos(SecurityCredentials adminCredentials)
         {
-            TechnicianInfoCollection value = this.SecureDelegator.GetAllTechnicianInfos(this._credentials, dbSession);
+            TechnicianInfoCollection value = this.SecureDelegator.GetAllTechnicianInfos(this._credentials, adminCredentials);
             return value;
         }
 
@@ -292,9 +292,9 @@ namespace BrariVan.Business.Administration
             return value;
         }
 
-        public override DepartmentInfo FindFirstDepartmentInfo(DBSession session, DepartmentNumber deparmentNumber)
+        public override DepartmentInfo FindFirstDepartmentInfo(DBSession session, DepartmentNumber departmentNumber)
         {
-            DepartmentInfo value = this.SecureDelegator.FindFirstDepartmentInfo(this._credentials, session, deparmentNumber);
+            DepartmentInfo value = this.SecureDelegator.FindFirstDepartmentInfo(this._credentials, session, departmentNumber);
             return value;
         }
 

@@ -290,7 +290,7 @@ namespace BrariVan.Business.Administration
     /// <summary>
     /// See <see cref="AdministrationDataSource.GetAllTechnicianInfos"/>.
     /// </summary>
-    TechnicianInfoCollection GetAllTechnicianInfos(SecurityCredentials credentials, SecurityCredentials dbSession);
+    TechnicianInfoCollection GetAllTechnicianInfos(SecurityCredentials credentials, SecurityCredentials adminCredentials);
 
     /// <summary>
     /// See <see cref="AdministrationDataSource.PersistTechnician"/>.
@@ -392,7 +392,7 @@ namespace BrariVan.Business.Administration
     /// <summary>
     /// See <see cref="AdministrationDataSource.FindFirstDepartmentInfo"/>.
     /// </summary>
-    DepartmentInfo FindFirstDepartmentInfo(SecurityCredentials credentials, DBSession session, DepartmentNumber deparmentNumber);
+    DepartmentInfo FindFirstDepartmentInfo(SecurityCredentials credentials, DBSession session, DepartmentNumber departmentNumber);
 
     /// <summary>
     /// See <see cref="AdministrationDataSource.GetDepartments"/>.

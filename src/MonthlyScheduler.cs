@@ -38,18 +38,18 @@ namespace BrariVan.Business.Administration
             // Make sure the current day is the day of the month the task is scheduled to run.
             if (periodicity == dateTime.Day || (periodicity > daysInMonth && dateTime.Day == daysInMonth))
             {
-                DateTime scheduledDateTime2 = Scheduler.MergeDateAndTime(dateTime, _schedule.Recurrence.StartTime.TimeOfDay);
+                DateTime scheduledTime = Scheduler.MergeDateAndTime(dateTime, _schedule.Recurrence.StartTime.TimeOfDay);
                 DateTime storedScheduledTime;
                 using (DataAccess dataAccess = DataAccessFactory.GetInstance())
                 {
-                    storedScheduledTime = dataAccess.ToStoredDateTime(scheduledDateTime2).ToLocalTime();
+                    storedScheduledTime = dataAccess.ToStoredDateTime(scheduledTime).ToLocalTime();
                 }
 
                 // Determine if a previous task set to run the scheduled task.
-                if (dateTime >= scheduledDateTime2 && (_schedule.LastTaskExecutionDate == null || _schedule.LastTaskExecutionDate.GetValueOrDefault() < storedScheduledTime))
+                if (dateTime >= scheduledTime && (_schedule.LastTaskExecutionDate == null || _schedule.LastTaskExecutionDate.GetValueOrDefault() < storedScheduledTime))
                 {
                     isReadyToRun = true;
-                    scheduledDateTime = scheduledDateTime2;
+                    scheduledDateTime = scheduledTime;
                 }
             }
 

@@ -35,12 +35,12 @@ namespace BrariVan.Business.Administration
                     return temp;                
             }
 
-            Template newTemplate = RetreiveTemplate(name, recipientType);
+            Template newTemplate = RetrieveTemplate(name, recipientType);
             _notificationTemplates.Add(newTemplate);            
             return newTemplate;
         }
 
-        private Template RetreiveTemplate(string name, RecipientType recipientType)
+        private Template RetrieveTemplate(string name, RecipientType recipientType)
         {
             // The field is reassigned to the connected session, so later calls reuse that session.
             using (_dbSession = _dbSession.Connect())

@@ -18,7 +18,7 @@ namespace BrariVan.Business.Administration
         /// Content containing "/SILENT" hides the icon; "/NOTSILENT" is written to show it.
         /// </summary>
         private const string _displayIconKey = "/SILENT";
-        private const string _dummyKey = "/NOTSILENT";
+        private const string _notSilentKey = "/NOTSILENT";
 
         #endregion
 
@@ -100,7 +100,7 @@ namespace BrariVan.Business.Administration
                 // Nothing is written unless DisplayIcon changed and the section exists.
                 if (rootSection != null && ConfigurationUpdateFlags[_displayIconKey])
                 {
-                    string newKey = _dummyKey;
+                    string newKey = _notSilentKey;
                     if (!_displayIcon)
                         newKey = _displayIconKey;
 

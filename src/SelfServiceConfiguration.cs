@@ -219,11 +219,11 @@ namespace BrariVan.Business.Administration
         /// Throws if brarivan.cfg has no root section. A missing attachment key is written with its
         /// default to the temporary copy only; that copy is deleted and never written back.
         /// </summary>
-        private void LoadConfigurationValues(ConfigurationLocator _brarivanCFGLocator)
+        private void LoadConfigurationValues(ConfigurationLocator brarivanCFGLocator)
         {
             using (Configuration configuration = ConfigurationFactory.GetInstance())
             {
-                ConfigurationSection rootSection = configuration.GetRootSection(_brarivanCFGLocator);
+                ConfigurationSection rootSection = configuration.GetRootSection(brarivanCFGLocator);
                 
                 if (rootSection != null)
                 {

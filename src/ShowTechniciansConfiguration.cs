@@ -60,9 +60,9 @@ namespace BrariVan.Business.Administration
         private void ReadAreaCoverages()
         {
             
-            foreach (TechniciansArea shoeTechnieciansArea in System.Enum.GetValues(typeof(TechniciansArea)))
+            foreach (TechniciansArea techniciansArea in System.Enum.GetValues(typeof(TechniciansArea)))
             {
-                _areaToCoverageMapping[shoeTechnieciansArea] = TechniciansAreaCoverage.Default;
+                _areaToCoverageMapping[techniciansArea] = TechniciansAreaCoverage.Default;
             }
 
             _showTechniciansConfiguration = ComponentRootSection.GetSubsection(ShowTechniciansSectionName);
