@@ -1,10 +1,10 @@
 namespace BrariVan.Business.Administration
 {
+    #region Using Directives
+
     using System;
     using System.Collections.Generic;
     using System.Linq;
-
-    #region Using Directives
 
     using BrariVan.Core.BOM.Common;
     using BrariVan.Core.BOM.Common.ScheduledTasks;

@@ -1,14 +1,11 @@
 namespace BrariVan.Business.Administration
 {
+    #region Using Directives
+
     using System;
     using BrariVan.Core.BOM.Common;
     using BrariVan.Core.BOM.Common.ScheduledTasks;
     using BrariVan.Utility.Common;
-
-    #region Using Directives
-
-
-
 
     #endregion
 
