@@ -38,7 +38,7 @@ namespace BrariVan.Business.Administration
         {
             // Builds a client with no credentials and the default host and port, only to read the
             // instance information.
-            return GetInstance((SecurityCredentials)null).GetInstanceInformation();
+            return GetInstance(null).GetInstanceInformation();
         }
         #endregion
 

@@ -118,8 +118,7 @@ namespace BrariVan.Business.Administration
 
         public override User LockUserById(DBSession session, int id, string lockIdentifier)
         {
-            User value = this.SecureDelegator.LockUserById(this._credentials, session, id, lockIdentifier);
-            return value;
+            return this.SecureDelegator.LockUserById(this._credentials, session, id, lockIdentifier);
         }
 
         public override void UnlockUserById(DBSession session, int id)
@@ -129,14 +128,12 @@ namespace BrariVan.Business.Administration
 
         public override UserCollection GetUsers(DBSession session, DepartmentInfo department)
         {
-            UserCollection value = this.SecureDelegator.GetUsers(this._credentials, session, department);
-            return value;
+            return this.SecureDelegator.GetUsers(this._credentials, session, department);
         }
 
         public override UserWithInvoiceInfo GetUserWithInvoiceInfo(DBSession session, int id)
         {
-            UserWithInvoiceInfo value = this.SecureDelegator.GetUserWithInvoiceInfo(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetUserWithInvoiceInfo(this._credentials, session, id);
         }
 
         public override void AutoCreateSelfServiceUser(User user)
@@ -146,8 +143,7 @@ namespace BrariVan.Business.Administration
 
         public override bool IsUserLoginIdAvailable(string loginId)
         {
-            bool value = this.SecureDelegator.IsUserLoginIdAvailable(this._credentials, loginId);
-            return value;
+            return this.SecureDelegator.IsUserLoginIdAvailable(this._credentials, loginId);
         }
 
         /// <summary>
@@ -156,20 +152,17 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public override bool TryGetDomainUserBySid(string sid, out string domainUser)
         {
-            bool flag = this.SecureDelegator.TryGetDomainUserBySid(this._credentials, sid, out domainUser);
-            return flag;
+            return this.SecureDelegator.TryGetDomainUserBySid(this._credentials, sid, out domainUser);
         }
 
         public override bool IsSelfServiceAutoCreateAllowed()
         {
-            bool value = this.SecureDelegator.IsSelfServiceAutoCreateAllowed(this._credentials);
-            return value;
+            return this.SecureDelegator.IsSelfServiceAutoCreateAllowed(this._credentials);
         }
 
         public override TechnicianCollection FindTechniciansWithEmail(DBSession session)
         {
-            TechnicianCollection value = this.SecureDelegator.FindTechniciansWithEmail(this._credentials, session);
-            return value;
+            return this.SecureDelegator.FindTechniciansWithEmail(this._credentials, session);
         }
 
         /// <summary>
@@ -178,8 +171,7 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public override TechnicianInfoCollection GetAllTechnicianInfos(SecurityCredentials adminCredentials)
         {
-            TechnicianInfoCollection value = this.SecureDelegator.GetAllTechnicianInfos(this._credentials, adminCredentials);
-            return value;
+            return this.SecureDelegator.GetAllTechnicianInfos(this._credentials, adminCredentials);
         }
 
         public override void PersistTechnician(DBSession session, Technician technician, LicenseTypeValue licenseTypeValue)
@@ -194,8 +186,7 @@ namespace BrariVan.Business.Administration
 
         public override bool IsTechnicianLoggedIn(DBSession session, Technician technician)
         {
-            bool value = this.SecureDelegator.IsTechnicianLoggedIn(this._credentials, session, technician);
-            return value;
+            return this.SecureDelegator.IsTechnicianLoggedIn(this._credentials, session, technician);
         }
 
         public override void SetLicenseType(DBSession session, Technician technician, LicenseTypeValue licenseTypeValue)
@@ -214,20 +205,17 @@ namespace BrariVan.Business.Administration
 
         public override TechnicianCollection GetTechnicians(DBSession session, DepartmentInfo department)
         {
-            TechnicianCollection value = this.SecureDelegator.GetTechnicians(this._credentials, session, department);
-            return value;
+            return this.SecureDelegator.GetTechnicians(this._credentials, session, department);
         }
 
         public override bool IsTechnicianLicenseAvailable(DBSession session, Technician technician, LicenseTypeValue licenseTypeValue)
         {
-            bool value = this.SecureDelegator.IsTechnicianLicenseAvailable(this._credentials, session, technician, licenseTypeValue);
-            return value;
+            return this.SecureDelegator.IsTechnicianLicenseAvailable(this._credentials, session, technician, licenseTypeValue);
         }
 
         public override bool CheckAccessToTechnician(TechnicianInfo technicianInfo)
         {
-            bool value = this.SecureDelegator.CheckAccessToTechnician(this._credentials, technicianInfo);
-            return value;
+            return this.SecureDelegator.CheckAccessToTechnician(this._credentials, technicianInfo);
         }
 
         /// <summary>
@@ -235,8 +223,7 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public override bool TryGetTechnicianDomainUserBySid(string sid, out string domainUser)
         {
-            bool flag = this.SecureDelegator.TryGetTechnicianDomainUserBySid(this._credentials, sid, out domainUser);
-            return flag;
+            return this.SecureDelegator.TryGetTechnicianDomainUserBySid(this._credentials, sid, out domainUser);
         }
 
         /// <summary>
@@ -244,26 +231,22 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public override bool TryGetTechnicianLoginBySid(string sid, out string login)
         {
-            bool flag = this.SecureDelegator.TryGetTechnicianLoginBySid(this._credentials, sid, out login);
-            return flag;
+            return this.SecureDelegator.TryGetTechnicianLoginBySid(this._credentials, sid, out login);
         }
 
         public override int GetTotalLicenseCount(LicenseTypeValue licenseTypeValue)
         {
-            int value = this.SecureDelegator.GetTotalLicenseCount(this._credentials, licenseTypeValue);
-            return value;
+            return this.SecureDelegator.GetTotalLicenseCount(this._credentials, licenseTypeValue);
         }
 
         public override int GetAllocatedLicenseCount(LicenseTypeValue licenseTypeValue)
         {
-            int value = this.SecureDelegator.GetAllocatedLicenseCount(this._credentials, licenseTypeValue);
-            return value;
+            return this.SecureDelegator.GetAllocatedLicenseCount(this._credentials, licenseTypeValue);
         }
 
         public override int GetAvailableLicenseCount(LicenseTypeValue licenseTypeValue)
         {
-            int value = this.SecureDelegator.GetAvailableLicenseCount(this._credentials, licenseTypeValue);
-            return value;
+            return this.SecureDelegator.GetAvailableLicenseCount(this._credentials, licenseTypeValue);
         }
 
         /// <summary>
@@ -272,8 +255,7 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public override LocationInfoCollection GetAllLocationInfos(SecurityCredentials adminCredentials)
         {
-            LocationInfoCollection value = this.SecureDelegator.GetAllLocationInfos(this._credentials, adminCredentials);
-            return value;
+            return this.SecureDelegator.GetAllLocationInfos(this._credentials, adminCredentials);
         }
 
         /// <summary>
@@ -282,116 +264,97 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public override DepartmentInfoCollection GetAllDepartmentInfos(SecurityCredentials adminCredentials)
         {
-            DepartmentInfoCollection value = this.SecureDelegator.GetAllDepartmentInfos(this._credentials, adminCredentials);
-            return value;
+            return this.SecureDelegator.GetAllDepartmentInfos(this._credentials, adminCredentials);
         }
 
         public override Department GetDepartment(DBSession session, string departmentName)
         {
-            Department value = this.SecureDelegator.GetDepartment(this._credentials, session, departmentName);
-            return value;
+            return this.SecureDelegator.GetDepartment(this._credentials, session, departmentName);
         }
 
         public override DepartmentInfo FindFirstDepartmentInfo(DBSession session, DepartmentNumber departmentNumber)
         {
-            DepartmentInfo value = this.SecureDelegator.FindFirstDepartmentInfo(this._credentials, session, departmentNumber);
-            return value;
+            return this.SecureDelegator.FindFirstDepartmentInfo(this._credentials, session, departmentNumber);
         }
 
         public override DepartmentCollection GetDepartments(DBSession session, DepartmentNumber departmentNumber)
         {
-            DepartmentCollection value = this.SecureDelegator.GetDepartments(this._credentials, session, departmentNumber);
-            return value;
+            return this.SecureDelegator.GetDepartments(this._credentials, session, departmentNumber);
         }
 
         public override bool CanDepartmentPopulateDepartmentNumber(DepartmentInfo currentDepartment, DepartmentNumberInfo currentDepartmentNumber)
         {
-            bool value = this.SecureDelegator.CanDepartmentPopulateDepartmentNumber(this._credentials, currentDepartment, currentDepartmentNumber);
-            return value;
+            return this.SecureDelegator.CanDepartmentPopulateDepartmentNumber(this._credentials, currentDepartment, currentDepartmentNumber);
         }
 
         public override bool CanDepartmentNumberPopulateDepartment(DepartmentInfo department, DepartmentNumberInfo departmentNumber)
         {
-            bool value = this.SecureDelegator.CanDepartmentNumberPopulateDepartment(this._credentials, department, departmentNumber);
-            return value;
+            return this.SecureDelegator.CanDepartmentNumberPopulateDepartment(this._credentials, department, departmentNumber);
         }
 
         public override DepartmentNumber GetDepartmentNumber(DBSession session, DepartmentInfo departmentInfo)
         {
-            DepartmentNumber value = this.SecureDelegator.GetDepartmentNumber(this._credentials, session, departmentInfo);
-            return value;
+            return this.SecureDelegator.GetDepartmentNumber(this._credentials, session, departmentInfo);
         }
 
         public override bool IsDuplicateTechnicianName(string name, int technicianId)
         {
-            bool value = this.SecureDelegator.IsDuplicateTechnicianName(this._credentials, name, technicianId);
-            return value;
+            return this.SecureDelegator.IsDuplicateTechnicianName(this._credentials, name, technicianId);
         }
 
         public override bool IsDuplicateTechnicianLogin(string login, int technicianId)
         {
-            bool value = this.SecureDelegator.IsDuplicateTechnicianLogin(this._credentials, login, technicianId);
-            return value;
+            return this.SecureDelegator.IsDuplicateTechnicianLogin(this._credentials, login, technicianId);
         }
 
         public override bool IsDuplicateDepartment(string name, int departmentId)
         {
-            bool value = this.SecureDelegator.IsDuplicateDepartment(this._credentials, name, departmentId);
-            return value;
+            return this.SecureDelegator.IsDuplicateDepartment(this._credentials, name, departmentId);
         }
 
         public override bool IsDuplicateLocation(string name, int locationId)
         {
-            bool value = this.SecureDelegator.IsDuplicateLocation(this._credentials, name, locationId);
-            return value;
+            return this.SecureDelegator.IsDuplicateLocation(this._credentials, name, locationId);
         }
 
         public override SearchHandler SearchUsers(DBSession session, string searchTerms)
         {
-            SearchHandler value = this.SecureDelegator.SearchUsers(this._credentials, session, searchTerms);
-            return value;
+            return this.SecureDelegator.SearchUsers(this._credentials, session, searchTerms);
         }
 
         public override DataSet GetUserSearchResults(DBSession session, SearchHandler searchHandler, IdCollection filteredOutIds)
         {
-            DataSet value = this.SecureDelegator.GetUserSearchResults(this._credentials, session, searchHandler, filteredOutIds);
-            return value;
+            return this.SecureDelegator.GetUserSearchResults(this._credentials, session, searchHandler, filteredOutIds);
         }
 
         public override DataSet GetUserSearchResults(DBSession session, SearchHandler searchHandler)
         {
-            DataSet value = this.SecureDelegator.GetUserSearchResults(this._credentials, session, searchHandler);
-            return value;
+            return this.SecureDelegator.GetUserSearchResults(this._credentials, session, searchHandler);
         }
 
         public override SearchHandler SearchDepartments(DBSession session, string searchTerms)
         {
-            SearchHandler value = this.SecureDelegator.SearchDepartments(this._credentials, session, searchTerms);
-            return value;
+            return this.SecureDelegator.SearchDepartments(this._credentials, session, searchTerms);
         }
 
         public override DataSet GetDepartmentSearchResults(DBSession session, SearchHandler searchHandler)
         {
-            DataSet value = this.SecureDelegator.GetDepartmentSearchResults(this._credentials, session, searchHandler);
-            return value;
+            return this.SecureDelegator.GetDepartmentSearchResults(this._credentials, session, searchHandler);
         }
 
         public override SearchHandler SearchLocations(DBSession session, string searchTerms)
         {
-            SearchHandler value = this.SecureDelegator.SearchLocations(this._credentials, session, searchTerms);
-            return value;
+            return this.SecureDelegator.SearchLocations(this._credentials, session, searchTerms);
         }
 
         public override DataSet GetLocationSearchResults(DBSession session, SearchHandler searchHandler)
         {
-            DataSet value = this.SecureDelegator.GetLocationSearchResults(this._credentials, session, searchHandler);
-            return value;
+            return this.SecureDelegator.GetLocationSearchResults(this._credentials, session, searchHandler);
         }
 
         public override SearchHandler SearchTechnicians(DBSession session, string searchTerms)
         {
-            SearchHandler value = this.SecureDelegator.SearchTechnicians(this._credentials, session, searchTerms);
-            return value;
+            return this.SecureDelegator.SearchTechnicians(this._credentials, session, searchTerms);
         }
 
         /// <summary>
@@ -400,20 +363,17 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public override DataSet GetTechnicianSearchResults(SecurityCredentials securityCredentials, SearchHandler searchHandler)
         {
-            DataSet value = this.SecureDelegator.GetTechnicianSearchResults(this._credentials, securityCredentials, searchHandler);
-            return value;
+            return this.SecureDelegator.GetTechnicianSearchResults(this._credentials, securityCredentials, searchHandler);
         }
 
         public override DataSet GetTechnicianSearchResults(SearchHandler searchHandler)
         {
-            DataSet value = this.SecureDelegator.GetTechnicianSearchResults(this._credentials, searchHandler);
-            return value;
+            return this.SecureDelegator.GetTechnicianSearchResults(this._credentials, searchHandler);
         }
 
         public override byte[] GetFileAttachment(string repositoryName, int Id, string attachmentName)
         {
-            byte[] value = this.SecureDelegator.GetFileAttachment(this._credentials, repositoryName, Id, attachmentName);
-            return value;
+            return this.SecureDelegator.GetFileAttachment(this._credentials, repositoryName, Id, attachmentName);
         }
 
         public override void DeleteFileAttachment(string repositoryName, int Id, string attachmentName)
@@ -447,56 +407,47 @@ namespace BrariVan.Business.Administration
 
         public override DirectoryObjectCollection SearchForDirectoryObjects(DirectoryLocation location)
         {
-            DirectoryObjectCollection value = this.SecureDelegator.SearchForDirectoryObjects(this._credentials, location);
-            return value;
+            return this.SecureDelegator.SearchForDirectoryObjects(this._credentials, location);
         }
 
         public override StringList FetchDirectorySchema(DirectoryLocation directoryLocation)
         {
-            StringList value = this.SecureDelegator.FetchDirectorySchema(this._credentials, directoryLocation);
-            return value;
+            return this.SecureDelegator.FetchDirectorySchema(this._credentials, directoryLocation);
         }
 
         public override string GetPreviewReport(DBSession dbSession, string configurationFileName, string moduleSectionName, string templateSectionName, string styleSheetFileName, int recordId)
         {
-            string value = this.SecureDelegator.GetPreviewReport(this._credentials, dbSession, configurationFileName, moduleSectionName, templateSectionName, styleSheetFileName, recordId);
-            return value;
+            return this.SecureDelegator.GetPreviewReport(this._credentials, dbSession, configurationFileName, moduleSectionName, templateSectionName, styleSheetFileName, recordId);
         }
 
         public override int GetNewAnnouncementCount(DBSession dbSession, System.DateTime lastCheckDate)
         {
-            int value = this.SecureDelegator.GetNewAnnouncementCount(this._credentials, dbSession, lastCheckDate);
-            return value;
+            return this.SecureDelegator.GetNewAnnouncementCount(this._credentials, dbSession, lastCheckDate);
         }
 
         public override GridViewCollection FindHardwareTreeViews(DBSession dbSession, string systemAssetTypeName, int technicianId)
         {
-            GridViewCollection value = this.SecureDelegator.FindHardwareTreeViews(this._credentials, dbSession, systemAssetTypeName, technicianId);
-            return value;
+            return this.SecureDelegator.FindHardwareTreeViews(this._credentials, dbSession, systemAssetTypeName, technicianId);
         }
 
         public override GridView FindHardwareTreeView(DBSession dbSession, string systemAssetTypeName, int technicianId, int viewId)
         {
-            GridView value = this.SecureDelegator.FindHardwareTreeView(this._credentials, dbSession, systemAssetTypeName, technicianId, viewId);
-            return value;
+            return this.SecureDelegator.FindHardwareTreeView(this._credentials, dbSession, systemAssetTypeName, technicianId, viewId);
         }
 
         public override GridView GetDefaultHardwareTreeView(DBSession dbSession, string systemAssetTypeName)
         {
-            GridView value = this.SecureDelegator.GetDefaultHardwareTreeView(this._credentials, dbSession, systemAssetTypeName);
-            return value;
+            return this.SecureDelegator.GetDefaultHardwareTreeView(this._credentials, dbSession, systemAssetTypeName);
         }
 
         public override GridViewCollection FindTechnicianGridViews(DBSession dbSession, string gridViewName, int technicianId)
         {
-            GridViewCollection value = this.SecureDelegator.FindTechnicianGridViews(this._credentials, dbSession, gridViewName, technicianId);
-            return value;
+            return this.SecureDelegator.FindTechnicianGridViews(this._credentials, dbSession, gridViewName, technicianId);
         }
 
         public override GridView GetDefaultGridView(DBSession dbSession, string gridKey)
         {
-            GridView value = this.SecureDelegator.GetDefaultGridView(this._credentials, dbSession, gridKey);
-            return value;
+            return this.SecureDelegator.GetDefaultGridView(this._credentials, dbSession, gridKey);
         }
 
         public override void PersistGuidedTaskLog(DBSession session, GuidedTaskLog o)
@@ -506,68 +457,57 @@ namespace BrariVan.Business.Administration
 
         public override GuidedTaskLog GetGuidedTaskLog(DBSession session, object id)
         {
-            GuidedTaskLog value = this.SecureDelegator.GetGuidedTaskLog(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetGuidedTaskLog(this._credentials, session, id);
         }
 
         public override GuidedTaskLogCollection GetGuidedTaskLogsByTechnicianId(DBSession session, int technicianId)
         {
-            GuidedTaskLogCollection value = this.SecureDelegator.GetGuidedTaskLogsByTechnicianId(this._credentials, session, technicianId);
-            return value;
+            return this.SecureDelegator.GetGuidedTaskLogsByTechnicianId(this._credentials, session, technicianId);
         }
 
         public override GuidedTaskLogCollection GetAllGuidedTaskLogsByTechnicianId(DBSession session, int technicianId)
         {
-            GuidedTaskLogCollection value = this.SecureDelegator.GetAllGuidedTaskLogsByTechnicianId(this._credentials, session, technicianId);
-            return value;
+            return this.SecureDelegator.GetAllGuidedTaskLogsByTechnicianId(this._credentials, session, technicianId);
         }
 
         public override User GetUser(DBSession session, object id)
         {
-            User value = this.SecureDelegator.GetUser(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetUser(this._credentials, session, id);
         }
 
         public override User GetUser(DBSession session, object id, bool obtainLock)
         {
-            User value = this.SecureDelegator.GetUser(this._credentials, session, id, obtainLock);
-            return value;
+            return this.SecureDelegator.GetUser(this._credentials, session, id, obtainLock);
         }
 
         public override UserInfo GetUserInfo(DBSession session, object id)
         {
-            UserInfo value = this.SecureDelegator.GetUserInfo(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetUserInfo(this._credentials, session, id);
         }
 
         public override UserCollection FindByDomainUser(DBSession session, string domainuser)
         {
-            UserCollection value = this.SecureDelegator.FindByDomainUser(this._credentials, session, domainuser);
-            return value;
+            return this.SecureDelegator.FindByDomainUser(this._credentials, session, domainuser);
         }
 
         public override User GetByDomainUser(DBSession session, string domainUser)
         {
-            User value = this.SecureDelegator.GetByDomainUser(this._credentials, session, domainUser);
-            return value;
+            return this.SecureDelegator.GetByDomainUser(this._credentials, session, domainUser);
         }
 
         public override User GetUserBySID(DBSession session, string sid)
         {
-            User value = this.SecureDelegator.GetUserBySID(this._credentials, session, sid);
-            return value;
+            return this.SecureDelegator.GetUserBySID(this._credentials, session, sid);
         }
 
         public override UserCollection FindBySID(DBSession session, string sid)
         {
-            UserCollection value = this.SecureDelegator.FindBySID(this._credentials, session, sid);
-            return value;
+            return this.SecureDelegator.FindBySID(this._credentials, session, sid);
         }
 
         public override User Convert(DBSession session, UserInfo info)
         {
-            User value = this.SecureDelegator.Convert(this._credentials, session, info);
-            return value;
+            return this.SecureDelegator.Convert(this._credentials, session, info);
         }
 
         public override void PersistUser(DBSession session, User o)
@@ -577,140 +517,117 @@ namespace BrariVan.Business.Administration
 
         public override bool UnlockUser(DBSession session, User lockableObject)
         {
-            bool value = this.SecureDelegator.UnlockUser(this._credentials, session, lockableObject);
-            return value;
+            return this.SecureDelegator.UnlockUser(this._credentials, session, lockableObject);
         }
 
         public override UserCollection FindUsersByLogin(DBSession session, string login)
         {
-            UserCollection value = this.SecureDelegator.FindUsersByLogin(this._credentials, session, login);
-            return value;
+            return this.SecureDelegator.FindUsersByLogin(this._credentials, session, login);
         }
 
         public override User GetUserByLogin(DBSession session, string login)
         {
-            User value = this.SecureDelegator.GetUserByLogin(this._credentials, session, login);
-            return value;
+            return this.SecureDelegator.GetUserByLogin(this._credentials, session, login);
         }
 
         public override User GetUserByFullName(DBSession session, string fullName)
         {
-            User value = this.SecureDelegator.GetUserByFullName(this._credentials, session, fullName);
-            return value;
+            return this.SecureDelegator.GetUserByFullName(this._credentials, session, fullName);
         }
 
         public override UserCollection GetAllUsers(DBSession session)
         {
-            UserCollection value = this.SecureDelegator.GetAllUsers(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetAllUsers(this._credentials, session);
         }
 
         public override int GetAssetCount(DBSession session, User user)
         {
-            int value = this.SecureDelegator.GetAssetCount(this._credentials, session, user);
-            return value;
+            return this.SecureDelegator.GetAssetCount(this._credentials, session, user);
         }
 
         public override Technician GetTechnician(DBSession session, object id)
         {
-            Technician value = this.SecureDelegator.GetTechnician(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetTechnician(this._credentials, session, id);
         }
 
         public override TechnicianInfo GetTechnicianInfo(DBSession session, object id)
         {
-            TechnicianInfo value = this.SecureDelegator.GetTechnicianInfo(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetTechnicianInfo(this._credentials, session, id);
         }
 
         public override TechnicianCollection FindTechniciansByDomainUser(DBSession session, string domainuser)
         {
-            TechnicianCollection value = this.SecureDelegator.FindTechniciansByDomainUser(this._credentials, session, domainuser);
-            return value;
+            return this.SecureDelegator.FindTechniciansByDomainUser(this._credentials, session, domainuser);
         }
 
         public override Technician GetTechnicianByDomainUser(DBSession session, string domainUser)
         {
-            Technician value = this.SecureDelegator.GetTechnicianByDomainUser(this._credentials, session, domainUser);
-            return value;
+            return this.SecureDelegator.GetTechnicianByDomainUser(this._credentials, session, domainUser);
         }
 
         public override Technician GetTechnicianBySID(DBSession session, string sid)
         {
-            Technician value = this.SecureDelegator.GetTechnicianBySID(this._credentials, session, sid);
-            return value;
+            return this.SecureDelegator.GetTechnicianBySID(this._credentials, session, sid);
         }
 
         public override TechnicianCollection FindTechniciansBySID(DBSession session, string sid)
         {
-            TechnicianCollection value = this.SecureDelegator.FindTechniciansBySID(this._credentials, session, sid);
-            return value;
+            return this.SecureDelegator.FindTechniciansBySID(this._credentials, session, sid);
         }
 
         public override Technician GetTechnicianByName(DBSession session, string name)
         {
-            Technician value = this.SecureDelegator.GetTechnicianByName(this._credentials, session, name);
-            return value;
+            return this.SecureDelegator.GetTechnicianByName(this._credentials, session, name);
         }
 
         public override Technician GetTechnicianByLogin(DBSession session, string login)
         {
-            Technician value = this.SecureDelegator.GetTechnicianByLogin(this._credentials, session, login);
-            return value;
+            return this.SecureDelegator.GetTechnicianByLogin(this._credentials, session, login);
         }
 
         public override TechnicianInfoCollection FindTechnicianInfosByName(DBSession session, string name)
         {
-            TechnicianInfoCollection value = this.SecureDelegator.FindTechnicianInfosByName(this._credentials, session, name);
-            return value;
+            return this.SecureDelegator.FindTechnicianInfosByName(this._credentials, session, name);
         }
 
         public override TechnicianInfo GetTechnicianInfoByLogin(DBSession session, string login)
         {
-            TechnicianInfo value = this.SecureDelegator.GetTechnicianInfoByLogin(this._credentials, session, login);
-            return value;
+            return this.SecureDelegator.GetTechnicianInfoByLogin(this._credentials, session, login);
         }
 
         public override TechnicianCollection FindTechniciansByName(DBSession session, string name)
         {
-            TechnicianCollection value = this.SecureDelegator.FindTechniciansByName(this._credentials, session, name);
-            return value;
+            return this.SecureDelegator.FindTechniciansByName(this._credentials, session, name);
         }
 
         public override TechnicianCollection FindTechniciansByLogin(DBSession session, string login)
         {
-            TechnicianCollection value = this.SecureDelegator.FindTechniciansByLogin(this._credentials, session, login);
-            return value;
+            return this.SecureDelegator.FindTechniciansByLogin(this._credentials, session, login);
         }
 
         public override TechnicianCollection GetAllTechnicians(DBSession session)
         {
-            TechnicianCollection value = this.SecureDelegator.GetAllTechnicians(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetAllTechnicians(this._credentials, session);
         }
 
         public override TechnicianCollection GetAllLoggedInTechnicians(DBSession session)
         {
-            TechnicianCollection value = this.SecureDelegator.GetAllLoggedInTechnicians(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetAllLoggedInTechnicians(this._credentials, session);
         }
 
         public override TechnicianInfoCollection GetAllTechnicianInfos(DBSession session)
         {
-            TechnicianInfoCollection value = this.SecureDelegator.GetAllTechnicianInfos(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetAllTechnicianInfos(this._credentials, session);
         }
 
         public override Technician Convert(DBSession session, TechnicianInfo info)
         {
-            Technician value = this.SecureDelegator.Convert(this._credentials, session, info);
-            return value;
+            return this.SecureDelegator.Convert(this._credentials, session, info);
         }
 
         public override object CreatePolicy(DBSession session, Policy o)
         {
-            object value = this.SecureDelegator.CreatePolicy(this._credentials, session, o);
-            return value;
+            return this.SecureDelegator.CreatePolicy(this._credentials, session, o);
         }
 
         public override void UpdatePolicy(DBSession session, Policy o)
@@ -725,20 +642,17 @@ namespace BrariVan.Business.Administration
 
         public override Policy GetPolicy(DBSession session, object id)
         {
-            Policy value = this.SecureDelegator.GetPolicy(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetPolicy(this._credentials, session, id);
         }
 
         public override Policy GetPolicy(DBSession session, string name)
         {
-            Policy value = this.SecureDelegator.GetPolicy(this._credentials, session, name);
-            return value;
+            return this.SecureDelegator.GetPolicy(this._credentials, session, name);
         }
 
         public override PolicyCollection GetAllPublicPolicies(DBSession session)
         {
-            PolicyCollection value = this.SecureDelegator.GetAllPublicPolicies(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetAllPublicPolicies(this._credentials, session);
         }
 
         public override void PersistPolicy(DBSession session, Policy o)
@@ -748,62 +662,52 @@ namespace BrariVan.Business.Administration
 
         public override Policy GetDefaultPolicy(DBSession session)
         {
-            Policy value = this.SecureDelegator.GetDefaultPolicy(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetDefaultPolicy(this._credentials, session);
         }
 
         public override PolicyCollection FindPoliciesByName(DBSession session, string name)
         {
-            PolicyCollection value = this.SecureDelegator.FindPoliciesByName(this._credentials, session, name);
-            return value;
+            return this.SecureDelegator.FindPoliciesByName(this._credentials, session, name);
         }
 
         public override PolicyInfo GetPolicyInfo(DBSession session, object id)
         {
-            PolicyInfo value = this.SecureDelegator.GetPolicyInfo(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetPolicyInfo(this._credentials, session, id);
         }
 
         public override Policy Convert(DBSession session, PolicyInfo info)
         {
-            Policy value = this.SecureDelegator.Convert(this._credentials, session, info);
-            return value;
+            return this.SecureDelegator.Convert(this._credentials, session, info);
         }
 
         public override PolicyInfoCollection GetAllPolicyInfos(DBSession session)
         {
-            PolicyInfoCollection value = this.SecureDelegator.GetAllPolicyInfos(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetAllPolicyInfos(this._credentials, session);
         }
 
         public override PolicyInfoCollection FindPolicyInfosByName(DBSession session, string name)
         {
-            PolicyInfoCollection value = this.SecureDelegator.FindPolicyInfosByName(this._credentials, session, name);
-            return value;
+            return this.SecureDelegator.FindPolicyInfosByName(this._credentials, session, name);
         }
 
         public override PolicyInfo GetDefaultPolicyInfo(DBSession session)
         {
-            PolicyInfo value = this.SecureDelegator.GetDefaultPolicyInfo(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetDefaultPolicyInfo(this._credentials, session);
         }
 
         public override PolicyInfoCollection GetAllPublicPolicyInfos(DBSession session)
         {
-            PolicyInfoCollection value = this.SecureDelegator.GetAllPublicPolicyInfos(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetAllPublicPolicyInfos(this._credentials, session);
         }
 
         public override PolicyInfo GetPolicyInfo(DBSession session, string name)
         {
-            PolicyInfo value = this.SecureDelegator.GetPolicyInfo(this._credentials, session, name);
-            return value;
+            return this.SecureDelegator.GetPolicyInfo(this._credentials, session, name);
         }
 
         public override object CreateLocation(DBSession session, Location o)
         {
-            object value = this.SecureDelegator.CreateLocation(this._credentials, session, o);
-            return value;
+            return this.SecureDelegator.CreateLocation(this._credentials, session, o);
         }
 
         public override void UpdateLocation(DBSession session, Location o)
@@ -818,38 +722,32 @@ namespace BrariVan.Business.Administration
 
         public override Location GetLocation(DBSession session, object id)
         {
-            Location value = this.SecureDelegator.GetLocation(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetLocation(this._credentials, session, id);
         }
 
         public override LocationInfo GetLocationInfo(DBSession session, object id)
         {
-            LocationInfo value = this.SecureDelegator.GetLocationInfo(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetLocationInfo(this._credentials, session, id);
         }
 
         public override Location GetLocation(DBSession session, string name)
         {
-            Location value = this.SecureDelegator.GetLocation(this._credentials, session, name);
-            return value;
+            return this.SecureDelegator.GetLocation(this._credentials, session, name);
         }
 
         public override LocationCollection GetAllLocations(DBSession session)
         {
-            LocationCollection value = this.SecureDelegator.GetAllLocations(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetAllLocations(this._credentials, session);
         }
 
         public override LocationInfoCollection GetAllLocationInfos(DBSession session)
         {
-            LocationInfoCollection value = this.SecureDelegator.GetAllLocationInfos(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetAllLocationInfos(this._credentials, session);
         }
 
         public override Location Convert(DBSession session, LocationInfo info)
         {
-            Location value = this.SecureDelegator.Convert(this._credentials, session, info);
-            return value;
+            return this.SecureDelegator.Convert(this._credentials, session, info);
         }
 
         public override void PersistLocation(DBSession session, Location o)
@@ -859,14 +757,12 @@ namespace BrariVan.Business.Administration
 
         public override LocationCollection FindLocationsByName(DBSession session, string locationName)
         {
-            LocationCollection value = this.SecureDelegator.FindLocationsByName(this._credentials, session, locationName);
-            return value;
+            return this.SecureDelegator.FindLocationsByName(this._credentials, session, locationName);
         }
 
         public override object CreateVendor(DBSession session, Vendor o)
         {
-            object value = this.SecureDelegator.CreateVendor(this._credentials, session, o);
-            return value;
+            return this.SecureDelegator.CreateVendor(this._credentials, session, o);
         }
 
         public override void PersistVendor(DBSession session, Vendor o)
@@ -886,44 +782,37 @@ namespace BrariVan.Business.Administration
 
         public override Vendor GetVendor(DBSession session, object id)
         {
-            Vendor value = this.SecureDelegator.GetVendor(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetVendor(this._credentials, session, id);
         }
 
         public override VendorInfo GetVendorInfo(DBSession session, object id)
         {
-            VendorInfo value = this.SecureDelegator.GetVendorInfo(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetVendorInfo(this._credentials, session, id);
         }
 
         public override VendorCollection FindVendorsByName(DBSession session, string vendorName)
         {
-            VendorCollection value = this.SecureDelegator.FindVendorsByName(this._credentials, session, vendorName);
-            return value;
+            return this.SecureDelegator.FindVendorsByName(this._credentials, session, vendorName);
         }
 
         public override Vendor GetVendor(DBSession session, string name)
         {
-            Vendor value = this.SecureDelegator.GetVendor(this._credentials, session, name);
-            return value;
+            return this.SecureDelegator.GetVendor(this._credentials, session, name);
         }
 
         public override VendorInfoCollection GetAllVendorInfos(DBSession session)
         {
-            VendorInfoCollection value = this.SecureDelegator.GetAllVendorInfos(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetAllVendorInfos(this._credentials, session);
         }
 
         public override Vendor Convert(DBSession session, VendorInfo info)
         {
-            Vendor value = this.SecureDelegator.Convert(this._credentials, session, info);
-            return value;
+            return this.SecureDelegator.Convert(this._credentials, session, info);
         }
 
         public override object CreateNetwork(DBSession session, Network o)
         {
-            object value = this.SecureDelegator.CreateNetwork(this._credentials, session, o);
-            return value;
+            return this.SecureDelegator.CreateNetwork(this._credentials, session, o);
         }
 
         public override void UpdateNetwork(DBSession session, Network o)
@@ -938,32 +827,27 @@ namespace BrariVan.Business.Administration
 
         public override Network GetNetwork(DBSession session, object id)
         {
-            Network value = this.SecureDelegator.GetNetwork(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetNetwork(this._credentials, session, id);
         }
 
         public override NetworkInfo GetNetworkInfo(DBSession session, object id)
         {
-            NetworkInfo value = this.SecureDelegator.GetNetworkInfo(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetNetworkInfo(this._credentials, session, id);
         }
 
         public override Network GetNetwork(DBSession session, string name)
         {
-            Network value = this.SecureDelegator.GetNetwork(this._credentials, session, name);
-            return value;
+            return this.SecureDelegator.GetNetwork(this._credentials, session, name);
         }
 
         public override NetworkInfoCollection GetAllNetworkInfos(DBSession session)
         {
-            NetworkInfoCollection value = this.SecureDelegator.GetAllNetworkInfos(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetAllNetworkInfos(this._credentials, session);
         }
 
         public override Network Convert(DBSession session, NetworkInfo info)
         {
-            Network value = this.SecureDelegator.Convert(this._credentials, session, info);
-            return value;
+            return this.SecureDelegator.Convert(this._credentials, session, info);
         }
 
         public override void PersistNetwork(DBSession session, Network o)
@@ -973,14 +857,12 @@ namespace BrariVan.Business.Administration
 
         public override NetworkCollection FindNetworksByName(DBSession session, string networkName)
         {
-            NetworkCollection value = this.SecureDelegator.FindNetworksByName(this._credentials, session, networkName);
-            return value;
+            return this.SecureDelegator.FindNetworksByName(this._credentials, session, networkName);
         }
 
         public override object CreateDepartment(DBSession session, Department o)
         {
-            object value = this.SecureDelegator.CreateDepartment(this._credentials, session, o);
-            return value;
+            return this.SecureDelegator.CreateDepartment(this._credentials, session, o);
         }
 
         public override void UpdateDepartment(DBSession session, Department o)
@@ -995,26 +877,22 @@ namespace BrariVan.Business.Administration
 
         public override Department GetDepartment(DBSession session, object id)
         {
-            Department value = this.SecureDelegator.GetDepartment(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetDepartment(this._credentials, session, id);
         }
 
         public override DepartmentInfo GetDepartmentInfo(DBSession session, object id)
         {
-            DepartmentInfo value = this.SecureDelegator.GetDepartmentInfo(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetDepartmentInfo(this._credentials, session, id);
         }
 
         public override DepartmentInfoCollection GetAllDepartmentInfos(DBSession session)
         {
-            DepartmentInfoCollection value = this.SecureDelegator.GetAllDepartmentInfos(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetAllDepartmentInfos(this._credentials, session);
         }
 
         public override Department Convert(DBSession session, DepartmentInfo info)
         {
-            Department value = this.SecureDelegator.Convert(this._credentials, session, info);
-            return value;
+            return this.SecureDelegator.Convert(this._credentials, session, info);
         }
 
         public override void PersistDepartment(DBSession session, Department o)
@@ -1024,14 +902,12 @@ namespace BrariVan.Business.Administration
 
         public override DepartmentCollection FindDepartmentsByName(DBSession session, string name)
         {
-            DepartmentCollection value = this.SecureDelegator.FindDepartmentsByName(this._credentials, session, name);
-            return value;
+            return this.SecureDelegator.FindDepartmentsByName(this._credentials, session, name);
         }
 
         public override object CreateDepartmentNumber(DBSession session, DepartmentNumber o)
         {
-            object value = this.SecureDelegator.CreateDepartmentNumber(this._credentials, session, o);
-            return value;
+            return this.SecureDelegator.CreateDepartmentNumber(this._credentials, session, o);
         }
 
         public override void UpdateDepartmentNumber(DBSession session, DepartmentNumber o)
@@ -1046,32 +922,27 @@ namespace BrariVan.Business.Administration
 
         public override DepartmentNumber GetDepartmentNumber(DBSession session, object id)
         {
-            DepartmentNumber value = this.SecureDelegator.GetDepartmentNumber(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetDepartmentNumber(this._credentials, session, id);
         }
 
         public override DepartmentNumberInfo GetDepartmentNumberInfo(DBSession session, object id)
         {
-            DepartmentNumberInfo value = this.SecureDelegator.GetDepartmentNumberInfo(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetDepartmentNumberInfo(this._credentials, session, id);
         }
 
         public override DepartmentNumber GetDepartmentNumber(DBSession session, string number)
         {
-            DepartmentNumber value = this.SecureDelegator.GetDepartmentNumber(this._credentials, session, number);
-            return value;
+            return this.SecureDelegator.GetDepartmentNumber(this._credentials, session, number);
         }
 
         public override DepartmentNumberCollection FindDepartmentNumbersByNumber(DBSession session, string number)
         {
-            DepartmentNumberCollection value = this.SecureDelegator.FindDepartmentNumbersByNumber(this._credentials, session, number);
-            return value;
+            return this.SecureDelegator.FindDepartmentNumbersByNumber(this._credentials, session, number);
         }
 
         public override DepartmentNumberCollection GetAllDepartmentNumbers(DBSession session)
         {
-            DepartmentNumberCollection value = this.SecureDelegator.GetAllDepartmentNumbers(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetAllDepartmentNumbers(this._credentials, session);
         }
 
         public override void PersistDepartmentNumber(DBSession session, DepartmentNumber o)
@@ -1081,32 +952,27 @@ namespace BrariVan.Business.Administration
 
         public override DepartmentNumberInfoCollection GetAllDepartmentNumberInfos(DBSession session)
         {
-            DepartmentNumberInfoCollection value = this.SecureDelegator.GetAllDepartmentNumberInfos(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetAllDepartmentNumberInfos(this._credentials, session);
         }
 
         public override DepartmentNumber Convert(DBSession session, DepartmentNumberInfo info)
         {
-            DepartmentNumber value = this.SecureDelegator.Convert(this._credentials, session, info);
-            return value;
+            return this.SecureDelegator.Convert(this._credentials, session, info);
         }
 
         public override PriorityInfoCollection GetAllPriorityInfos(DBSession session)
         {
-            PriorityInfoCollection value = this.SecureDelegator.GetAllPriorityInfos(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetAllPriorityInfos(this._credentials, session);
         }
 
         public override PriorityInfo GetPriorityInfo(DBSession session, object id)
         {
-            PriorityInfo value = this.SecureDelegator.GetPriorityInfo(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetPriorityInfo(this._credentials, session, id);
         }
 
         public override Priority Convert(DBSession session, PriorityInfo info)
         {
-            Priority value = this.SecureDelegator.Convert(this._credentials, session, info);
-            return value;
+            return this.SecureDelegator.Convert(this._credentials, session, info);
         }
 
         public override void PersistPriority(DBSession session, Priority o)
@@ -1116,14 +982,12 @@ namespace BrariVan.Business.Administration
 
         public override PriorityCollection FindPrioritiesByName(DBSession session, string priorityName)
         {
-            PriorityCollection value = this.SecureDelegator.FindPrioritiesByName(this._credentials, session, priorityName);
-            return value;
+            return this.SecureDelegator.FindPrioritiesByName(this._credentials, session, priorityName);
         }
 
         public override Priority GetPriority(DBSession session, object id)
         {
-            Priority value = this.SecureDelegator.GetPriority(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetPriority(this._credentials, session, id);
         }
 
         public override void DeletePriority(DBSession session, Priority o)
@@ -1133,20 +997,17 @@ namespace BrariVan.Business.Administration
 
         public override UserLookup1InfoCollection GetAllUserLookup1Infos(DBSession session)
         {
-            UserLookup1InfoCollection value = this.SecureDelegator.GetAllUserLookup1Infos(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetAllUserLookup1Infos(this._credentials, session);
         }
 
         public override UserLookup1Info GetUserLookup1Info(DBSession session, object id)
         {
-            UserLookup1Info value = this.SecureDelegator.GetUserLookup1Info(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetUserLookup1Info(this._credentials, session, id);
         }
 
         public override UserLookup1 Convert(DBSession session, UserLookup1Info info)
         {
-            UserLookup1 value = this.SecureDelegator.Convert(this._credentials, session, info);
-            return value;
+            return this.SecureDelegator.Convert(this._credentials, session, info);
         }
 
         public override void PersistUserLookup1(DBSession session, UserLookup1 o)
@@ -1156,8 +1017,7 @@ namespace BrariVan.Business.Administration
 
         public override UserLookup1 GetUserLookup1(DBSession session, object id)
         {
-            UserLookup1 value = this.SecureDelegator.GetUserLookup1(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetUserLookup1(this._credentials, session, id);
         }
 
         public override void DeleteUserLookup1(DBSession session, UserLookup1 o)
@@ -1167,26 +1027,22 @@ namespace BrariVan.Business.Administration
 
         public override UserLookup1Collection FindUserLookup1ByName(DBSession session, string udfName)
         {
-            UserLookup1Collection value = this.SecureDelegator.FindUserLookup1ByName(this._credentials, session, udfName);
-            return value;
+            return this.SecureDelegator.FindUserLookup1ByName(this._credentials, session, udfName);
         }
 
         public override UserLookup2InfoCollection GetAllUserLookup2Infos(DBSession session)
         {
-            UserLookup2InfoCollection value = this.SecureDelegator.GetAllUserLookup2Infos(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetAllUserLookup2Infos(this._credentials, session);
         }
 
         public override UserLookup2Info GetUserLookup2Info(DBSession session, object id)
         {
-            UserLookup2Info value = this.SecureDelegator.GetUserLookup2Info(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetUserLookup2Info(this._credentials, session, id);
         }
 
         public override UserLookup2 Convert(DBSession session, UserLookup2Info info)
         {
-            UserLookup2 value = this.SecureDelegator.Convert(this._credentials, session, info);
-            return value;
+            return this.SecureDelegator.Convert(this._credentials, session, info);
         }
 
         public override void PersistUserLookup2(DBSession session, UserLookup2 o)
@@ -1196,8 +1052,7 @@ namespace BrariVan.Business.Administration
 
         public override UserLookup2 GetUserLookup2(DBSession session, object id)
         {
-            UserLookup2 value = this.SecureDelegator.GetUserLookup2(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetUserLookup2(this._credentials, session, id);
         }
 
         public override void DeleteUserLookup2(DBSession session, UserLookup2 o)
@@ -1207,26 +1062,22 @@ namespace BrariVan.Business.Administration
 
         public override UserLookup2Collection FindUserLookup2ByName(DBSession session, string udfName)
         {
-            UserLookup2Collection value = this.SecureDelegator.FindUserLookup2ByName(this._credentials, session, udfName);
-            return value;
+            return this.SecureDelegator.FindUserLookup2ByName(this._credentials, session, udfName);
         }
 
         public override UserLookup3InfoCollection GetAllUserLookup3Infos(DBSession session)
         {
-            UserLookup3InfoCollection value = this.SecureDelegator.GetAllUserLookup3Infos(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetAllUserLookup3Infos(this._credentials, session);
         }
 
         public override UserLookup3Info GetUserLookup3Info(DBSession session, object id)
         {
-            UserLookup3Info value = this.SecureDelegator.GetUserLookup3Info(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetUserLookup3Info(this._credentials, session, id);
         }
 
         public override UserLookup3 Convert(DBSession session, UserLookup3Info info)
         {
-            UserLookup3 value = this.SecureDelegator.Convert(this._credentials, session, info);
-            return value;
+            return this.SecureDelegator.Convert(this._credentials, session, info);
         }
 
         public override void PersistUserLookup3(DBSession session, UserLookup3 o)
@@ -1236,8 +1087,7 @@ namespace BrariVan.Business.Administration
 
         public override UserLookup3 GetUserLookup3(DBSession session, object id)
         {
-            UserLookup3 value = this.SecureDelegator.GetUserLookup3(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetUserLookup3(this._credentials, session, id);
         }
 
         public override void DeleteUserLookup3(DBSession session, UserLookup3 o)
@@ -1247,26 +1097,22 @@ namespace BrariVan.Business.Administration
 
         public override UserLookup3Collection FindUserLookup3ByName(DBSession session, string udfName)
         {
-            UserLookup3Collection value = this.SecureDelegator.FindUserLookup3ByName(this._credentials, session, udfName);
-            return value;
+            return this.SecureDelegator.FindUserLookup3ByName(this._credentials, session, udfName);
         }
 
         public override UserLookup4InfoCollection GetAllUserLookup4Infos(DBSession session)
         {
-            UserLookup4InfoCollection value = this.SecureDelegator.GetAllUserLookup4Infos(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetAllUserLookup4Infos(this._credentials, session);
         }
 
         public override UserLookup4Info GetUserLookup4Info(DBSession session, object id)
         {
-            UserLookup4Info value = this.SecureDelegator.GetUserLookup4Info(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetUserLookup4Info(this._credentials, session, id);
         }
 
         public override UserLookup4 Convert(DBSession session, UserLookup4Info info)
         {
-            UserLookup4 value = this.SecureDelegator.Convert(this._credentials, session, info);
-            return value;
+            return this.SecureDelegator.Convert(this._credentials, session, info);
         }
 
         public override void PersistUserLookup4(DBSession session, UserLookup4 o)
@@ -1276,8 +1122,7 @@ namespace BrariVan.Business.Administration
 
         public override UserLookup4 GetUserLookup4(DBSession session, object id)
         {
-            UserLookup4 value = this.SecureDelegator.GetUserLookup4(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetUserLookup4(this._credentials, session, id);
         }
 
         public override void DeleteUserLookup4(DBSession session, UserLookup4 o)
@@ -1287,26 +1132,22 @@ namespace BrariVan.Business.Administration
 
         public override UserLookup4Collection FindUserLookup4ByName(DBSession session, string udfName)
         {
-            UserLookup4Collection value = this.SecureDelegator.FindUserLookup4ByName(this._credentials, session, udfName);
-            return value;
+            return this.SecureDelegator.FindUserLookup4ByName(this._credentials, session, udfName);
         }
 
         public override UserLookup5InfoCollection GetAllUserLookup5Infos(DBSession session)
         {
-            UserLookup5InfoCollection value = this.SecureDelegator.GetAllUserLookup5Infos(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetAllUserLookup5Infos(this._credentials, session);
         }
 
         public override UserLookup5Info GetUserLookup5Info(DBSession session, object id)
         {
-            UserLookup5Info value = this.SecureDelegator.GetUserLookup5Info(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetUserLookup5Info(this._credentials, session, id);
         }
 
         public override UserLookup5 Convert(DBSession session, UserLookup5Info info)
         {
-            UserLookup5 value = this.SecureDelegator.Convert(this._credentials, session, info);
-            return value;
+            return this.SecureDelegator.Convert(this._credentials, session, info);
         }
 
         public override void PersistUserLookup5(DBSession session, UserLookup5 o)
@@ -1316,8 +1157,7 @@ namespace BrariVan.Business.Administration
 
         public override UserLookup5 GetUserLookup5(DBSession session, object id)
         {
-            UserLookup5 value = this.SecureDelegator.GetUserLookup5(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetUserLookup5(this._credentials, session, id);
         }
 
         public override void DeleteUserLookup5(DBSession session, UserLookup5 o)
@@ -1327,26 +1167,22 @@ namespace BrariVan.Business.Administration
 
         public override UserLookup5Collection FindUserLookup5ByName(DBSession session, string udfName)
         {
-            UserLookup5Collection value = this.SecureDelegator.FindUserLookup5ByName(this._credentials, session, udfName);
-            return value;
+            return this.SecureDelegator.FindUserLookup5ByName(this._credentials, session, udfName);
         }
 
         public override UserLookup6InfoCollection GetAllUserLookup6Infos(DBSession session)
         {
-            UserLookup6InfoCollection value = this.SecureDelegator.GetAllUserLookup6Infos(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetAllUserLookup6Infos(this._credentials, session);
         }
 
         public override UserLookup6Info GetUserLookup6Info(DBSession session, object id)
         {
-            UserLookup6Info value = this.SecureDelegator.GetUserLookup6Info(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetUserLookup6Info(this._credentials, session, id);
         }
 
         public override UserLookup6 Convert(DBSession session, UserLookup6Info info)
         {
-            UserLookup6 value = this.SecureDelegator.Convert(this._credentials, session, info);
-            return value;
+            return this.SecureDelegator.Convert(this._credentials, session, info);
         }
 
         public override void PersistUserLookup6(DBSession session, UserLookup6 o)
@@ -1356,8 +1192,7 @@ namespace BrariVan.Business.Administration
 
         public override UserLookup6 GetUserLookup6(DBSession session, object id)
         {
-            UserLookup6 value = this.SecureDelegator.GetUserLookup6(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetUserLookup6(this._credentials, session, id);
         }
 
         public override void DeleteUserLookup6(DBSession session, UserLookup6 o)
@@ -1367,26 +1202,22 @@ namespace BrariVan.Business.Administration
 
         public override UserLookup6Collection FindUserLookup6ByName(DBSession session, string udfName)
         {
-            UserLookup6Collection value = this.SecureDelegator.FindUserLookup6ByName(this._credentials, session, udfName);
-            return value;
+            return this.SecureDelegator.FindUserLookup6ByName(this._credentials, session, udfName);
         }
 
         public override UserLookup7InfoCollection GetAllUserLookup7Infos(DBSession session)
         {
-            UserLookup7InfoCollection value = this.SecureDelegator.GetAllUserLookup7Infos(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetAllUserLookup7Infos(this._credentials, session);
         }
 
         public override UserLookup7Info GetUserLookup7Info(DBSession session, object id)
         {
-            UserLookup7Info value = this.SecureDelegator.GetUserLookup7Info(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetUserLookup7Info(this._credentials, session, id);
         }
 
         public override UserLookup7 Convert(DBSession session, UserLookup7Info info)
         {
-            UserLookup7 value = this.SecureDelegator.Convert(this._credentials, session, info);
-            return value;
+            return this.SecureDelegator.Convert(this._credentials, session, info);
         }
 
         public override void PersistUserLookup7(DBSession session, UserLookup7 o)
@@ -1396,8 +1227,7 @@ namespace BrariVan.Business.Administration
 
         public override UserLookup7 GetUserLookup7(DBSession session, object id)
         {
-            UserLookup7 value = this.SecureDelegator.GetUserLookup7(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetUserLookup7(this._credentials, session, id);
         }
 
         public override void DeleteUserLookup7(DBSession session, UserLookup7 o)
@@ -1407,26 +1237,22 @@ namespace BrariVan.Business.Administration
 
         public override UserLookup7Collection FindUserLookup7ByName(DBSession session, string udfName)
         {
-            UserLookup7Collection value = this.SecureDelegator.FindUserLookup7ByName(this._credentials, session, udfName);
-            return value;
+            return this.SecureDelegator.FindUserLookup7ByName(this._credentials, session, udfName);
         }
 
         public override UserLookup8InfoCollection GetAllUserLookup8Infos(DBSession session)
         {
-            UserLookup8InfoCollection value = this.SecureDelegator.GetAllUserLookup8Infos(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetAllUserLookup8Infos(this._credentials, session);
         }
 
         public override UserLookup8Info GetUserLookup8Info(DBSession session, object id)
         {
-            UserLookup8Info value = this.SecureDelegator.GetUserLookup8Info(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetUserLookup8Info(this._credentials, session, id);
         }
 
         public override UserLookup8 Convert(DBSession session, UserLookup8Info info)
         {
-            UserLookup8 value = this.SecureDelegator.Convert(this._credentials, session, info);
-            return value;
+            return this.SecureDelegator.Convert(this._credentials, session, info);
         }
 
         public override void PersistUserLookup8(DBSession session, UserLookup8 o)
@@ -1436,8 +1262,7 @@ namespace BrariVan.Business.Administration
 
         public override UserLookup8 GetUserLookup8(DBSession session, object id)
         {
-            UserLookup8 value = this.SecureDelegator.GetUserLookup8(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetUserLookup8(this._credentials, session, id);
         }
 
         public override void DeleteUserLookup8(DBSession session, UserLookup8 o)
@@ -1447,14 +1272,12 @@ namespace BrariVan.Business.Administration
 
         public override UserLookup8Collection FindUserLookup8ByName(DBSession session, string udfName)
         {
-            UserLookup8Collection value = this.SecureDelegator.FindUserLookup8ByName(this._credentials, session, udfName);
-            return value;
+            return this.SecureDelegator.FindUserLookup8ByName(this._credentials, session, udfName);
         }
 
         public override object CreateAnnouncement(DBSession session, Announcement o)
         {
-            object value = this.SecureDelegator.CreateAnnouncement(this._credentials, session, o);
-            return value;
+            return this.SecureDelegator.CreateAnnouncement(this._credentials, session, o);
         }
 
         public override void DeleteAnnouncement(DBSession session, Announcement o)
@@ -1464,14 +1287,12 @@ namespace BrariVan.Business.Administration
 
         public override AnnouncementCollection GetAllAnnouncements(DBSession session)
         {
-            AnnouncementCollection value = this.SecureDelegator.GetAllAnnouncements(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetAllAnnouncements(this._credentials, session);
         }
 
         public override AnnouncementCollection GetAllSelfServiceAnnouncements(DBSession session)
         {
-            AnnouncementCollection value = this.SecureDelegator.GetAllSelfServiceAnnouncements(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetAllSelfServiceAnnouncements(this._credentials, session);
         }
 
         public override void PersistAnnouncement(DBSession session, Announcement o)
@@ -1481,26 +1302,22 @@ namespace BrariVan.Business.Administration
 
         public override Announcement GetAnnouncement(DBSession session, object id)
         {
-            Announcement value = this.SecureDelegator.GetAnnouncement(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetAnnouncement(this._credentials, session, id);
         }
 
         public override LicenseTypeInfoCollection GetAllLicenseTypeInfos(DBSession session)
         {
-            LicenseTypeInfoCollection value = this.SecureDelegator.GetAllLicenseTypeInfos(this._credentials, session);
-            return value;
+            return this.SecureDelegator.GetAllLicenseTypeInfos(this._credentials, session);
         }
 
         public override LicenseType Convert(DBSession session, LicenseTypeInfo info)
         {
-            LicenseType value = this.SecureDelegator.Convert(this._credentials, session, info);
-            return value;
+            return this.SecureDelegator.Convert(this._credentials, session, info);
         }
 
         public override SystemLogMessage GetSystemLogMessage(DBSession session, object id)
         {
-            SystemLogMessage value = this.SecureDelegator.GetSystemLogMessage(this._credentials, session, id);
-            return value;
+            return this.SecureDelegator.GetSystemLogMessage(this._credentials, session, id);
         }
 
         /// <summary>
@@ -1509,8 +1326,7 @@ namespace BrariVan.Business.Administration
         /// </summary>
         public override GridViewCollection FindGridViews(DBSession session, string gridKey, string type, int? technicianId)
         {
-            GridViewCollection value = this.SecureDelegator.FindGridViews(this._credentials, session, gridKey, type, technicianId);
-            return value;
+            return this.SecureDelegator.FindGridViews(this._credentials, session, gridKey, type, technicianId);
         }
 
         public override void DeleteGridView(DBSession session, GridView o)
@@ -1520,14 +1336,12 @@ namespace BrariVan.Business.Administration
 
         public override GridView CreateAndLoadGridView(DBSession session, GridView o)
         {
-            GridView value = this.SecureDelegator.CreateAndLoadGridView(this._credentials, session, o);
-            return value;
+            return this.SecureDelegator.CreateAndLoadGridView(this._credentials, session, o);
         }
 
         public override IList FindAttachments(DBSession session, int ownerTypeId, int ownerId)
         {
-            IList value = this.SecureDelegator.FindAttachments(this._credentials, session, ownerTypeId, ownerId);
-            return value;
+            return this.SecureDelegator.FindAttachments(this._credentials, session, ownerTypeId, ownerId);
         }
 
         /// <summary>
@@ -1596,7 +1410,7 @@ namespace BrariVan.Business.Administration
                 // flood the log. Only the exception message is written, not the stack trace.
                 if (AdministrationInterceptor._logOnReleaseError)
                 {
-                    BrariVan.Utility.Common.Logging.Log.Warn(Administration.ServiceLoggingCategory, "Problems releasing Secure Delegator. Details: " + ex.Message, new object[0]);
+                    BrariVan.Utility.Common.Logging.Log.Warn(Administration.ServiceLoggingCategory, "Problems releasing Secure Delegator. Details: " + ex.Message);
                     AdministrationInterceptor._logOnReleaseError = false;
                 }
             }
@@ -1626,7 +1440,7 @@ namespace BrariVan.Business.Administration
             {
                 if (AdministrationInterceptor._logOnDisposeError)
                 {
-                    BrariVan.Utility.Common.Logging.Log.Warn(Administration.ServiceLoggingCategory, "Problems disposing Secure Delegator. Details: " + ex.Message, new object[0]);
+                    BrariVan.Utility.Common.Logging.Log.Warn(Administration.ServiceLoggingCategory, "Problems disposing Secure Delegator. Details: " + ex.Message);
                     AdministrationInterceptor._logOnDisposeError = false;
                 }
             }

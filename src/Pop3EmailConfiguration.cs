@@ -425,7 +425,7 @@ namespace BrariVan.Business.Administration
                             // Entries with an empty id are skipped.
                             if (!String.IsNullOrEmpty(id))
                             {
-                                detail = new EmailServerTimeout(id.ToString(), metadataId);
+                                detail = new EmailServerTimeout(id, metadataId);
                                 _timeoutValueCollection.Add(detail);
                             }
                         }
@@ -546,7 +546,7 @@ namespace BrariVan.Business.Administration
                         // A timeout that no listed detail matches is written as its number.
                         if (ConfigurationUpdateFlags[TimeoutValue])
                             config.WriteINIValue(SectionName, TimeoutValue, this.EmailServerTimeout != null
-                                ? this.EmailServerTimeout.ServerTimeoutId.ToString() : this.ServerTimeoutValue.ToString());
+                                ? this.EmailServerTimeout.ServerTimeoutId : this.ServerTimeoutValue.ToString());
 
                         if (ConfigurationUpdateFlags[PopServerKey])
                             config.WriteINIValue(SectionName, PopServerKey, this.PopServer);

@@ -361,7 +361,7 @@ namespace BrariVan.Business.Administration
 
         private Boolean GetBoolValue(String configValue)
         {
-            return configValue == "1" ? true: false;
+            return configValue == "1";
         }
 
         private String GetConfigValue(Boolean propertyValue)

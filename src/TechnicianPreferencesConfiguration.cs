@@ -160,7 +160,7 @@ namespace BrariVan.Business.Administration
         #region Constructors
 
         internal TechnicianPreferencesConfiguration(String userName)
-            : base((String)null)
+            : base(null)
         {
             _technicianLoginName = userName;
             _locator = ConfigurationLocatorFactory.GetTechnicianPreferencesLocator(userName);

@@ -34,7 +34,7 @@ namespace BrariVan.Business.Administration
             WeekDays? weekDays = _schedule.Recurrence.WeekDays;
             WeekDays currentWeekDays = ConvertToWeekDays(dateTime.DayOfWeek);
             // A null WeekDays yields null, which differs from None, so the day check passes.
-            if ((weekDays == null ? null : (WeekDays?)(weekDays.GetValueOrDefault() & currentWeekDays)) != WeekDays.None)
+            if ((weekDays & currentWeekDays) != WeekDays.None)
             {
                 DateTime scheduledTime = Scheduler.MergeDateAndTime(dateTime, _schedule.Recurrence.StartTime.TimeOfDay);
                 DateTime storedScheduledTime;
