@@ -306,8 +306,8 @@ namespace BrariVan.Business.Administration
 
             if (_pop3EmailSettingsLocator != null)
             {
-                // The timeout list is loaded before the INI file, so its lookup runs while the
-                // timeout is still 0.
+                // The timeout list is loaded before the INI file; the EmailServerTimeout getter
+                // looks up the detail for the timeout read from it.
                 this.LoadServerTimeoutCollection();
                 this.LoadPop3EmailConfiguration();
             }
@@ -359,9 +359,6 @@ namespace BrariVan.Business.Administration
                             this.SaveChanges();
                         }
                         Int32.TryParse(config.GetINIValue(SectionName, TimeoutValue), out _serverTimeout);
-                        // The detail looked up before the timeout was read is dropped, so the
-                        // getter looks it up again for the value read here.
-                        _emailServerTimeout = null;
                         // A zero or missing timeout becomes 1 and is saved at once.
                         if (_serverTimeout == 0)
                         {
@@ -431,13 +428,6 @@ namespace BrariVan.Business.Administration
                         }
                     }
                 }
-            }
-
-            if (_timeoutValueCollection != null)
-            {
-                // Runs with the timeout not yet read from the INI file; loading the file drops
-                // what this finds.
-                _emailServerTimeout = _timeoutValueCollection.GetDetailByServerTimeout(_serverTimeout.ToString());
             }
         }
 
